@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace WhoCalls.UITools
+{
+    [ XamlCompilation(XamlCompilationOptions.Compile) ]
+    public partial class BannerView : ContentView
+	{
+        public BannerView()
+        {
+            InitializeComponent();
+        }
+    }
+}

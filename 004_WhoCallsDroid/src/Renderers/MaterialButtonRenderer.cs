@@ -1,0 +1,26 @@
+using Android.OS;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+
+using Android.Content;
+using Java.Lang;
+using WhoCalls.PortableLogic;
+
+namespace WhoCalls.Droid.UI
+{
+
+	public class MaterialButtonRenderer : ButtonRenderer
+	{
+		bool EnableLetterSpacing => (int)Build.VERSION.SdkInt >= 21;
+
+		public MaterialButtonRenderer() : base(Application.CurrentActivity)
+		{
+		}
+
+		protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Button> args)
+		{
+			base.OnElementChanged(args);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace WhoCalls
+{
+	internal interface ITabNavigationAware
+	{
+		void OnTabNavigated();
+		void OnTabLeft();
+	}
+}

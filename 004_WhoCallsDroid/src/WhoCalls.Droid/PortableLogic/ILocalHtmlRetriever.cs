@@ -1,0 +1,7 @@
+namespace WhoCalls.PortableLogic
+{
+	public interface ILocalHtmlRetriever
+	{
+		object GetSource(string startHtmlName);
+	}
+}

@@ -1,0 +1,8 @@
+namespace WhoCalls
+{
+	internal enum SpamListState
+	{
+		Empty = 0,
+		HasSpamers = 1,
+	}
+}

@@ -1,0 +1,25 @@
+using Android.Content;
+using WhoCalls.PlatformDependent.Droid;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xamarin.Forms.Platform.Android.AppCompat;
+using FrameRenderer = Xamarin.Forms.Platform.Android.AppCompat.FrameRenderer;
+
+namespace WhoCalls.Droid.UI
+{
+    public class ShadowedFrameRenderer : FrameRenderer
+    {
+        public ShadowedFrameRenderer(Context context) : base(context) { }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Frame> e)
+        {
+            base.OnElementChanged(e);
+            if (PlatformConfiguration.IsAndroid4)
+            {
+                var frame = e.NewElement;
+                if (frame is {HasShadow: true})
+                    frame.BorderColor = Color.LightGray;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WhoCalls.UITools
+{
+	public enum EditingMode
+	{
+		Create = 0,
+		View = 1,
+		Edit = 2,
+	}
+}

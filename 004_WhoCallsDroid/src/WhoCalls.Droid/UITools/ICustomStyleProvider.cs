@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace WhoCalls.UITools
+{
+	public interface ICustomStyleProvider
+	{
+		Color GetToolbarBackgroundColor();
+
+		ImageSource BackButtonIcon { get; }
+	}
+}

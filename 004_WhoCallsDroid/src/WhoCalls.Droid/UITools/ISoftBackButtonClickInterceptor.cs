@@ -1,0 +1,7 @@
+namespace WhoCalls.UITools
+{
+	public interface ISoftBackButtonClickInterceptor
+	{
+		void OnSoftBackButtonClick();
+	}
+}

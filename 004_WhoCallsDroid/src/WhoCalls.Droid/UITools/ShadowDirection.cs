@@ -1,0 +1,8 @@
+namespace WhoCalls.UITools
+{
+	internal enum ShadowDirection
+	{
+		Down = 0,
+		Up = 1,
+	}
+}

@@ -1,0 +1,4 @@
+namespace WhoCalls.Workers
+{
+    public abstract class ResponseMessage : Message { }
+}
