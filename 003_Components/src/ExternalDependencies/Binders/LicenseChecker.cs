@@ -31,7 +31,7 @@ namespace Com.Valnevik.License
 		}
 
 
-		public static bool IsLicenseValid
+		public static unsafe bool IsLicenseValid
 		{
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.valnevik.license']/class[@name='LicenseChecker']/method[@name='isLicenseValid' and count(parameter)=0]"
 			[Register("isLicenseValid", "()Z", "GetIsLicenseValidHandler")]
@@ -44,7 +44,7 @@ namespace Com.Valnevik.License
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.valnevik.license']/class[@name='LicenseChecker']/method[@name='check' and count(parameter)=0]"
 		[Register("check", "()V", "")]
-		public static void Check ()
+		public static unsafe void Check ()
 		{
 			const string __id = "check.()V";
 			_members.StaticMethods.InvokeVoidMethod (__id, null);

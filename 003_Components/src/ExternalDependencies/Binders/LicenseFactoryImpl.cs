@@ -275,7 +275,7 @@ namespace Com.Valnevik.License
 		}
 
 
-		public static global::Com.Valnevik.License.AbstractSdkLicense License
+		public static unsafe global::Com.Valnevik.License.AbstractSdkLicense License
 		{
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.valnevik.license']/class[@name='LicenseFactoryImpl']/method[@name='getLicense' and count(parameter)=0]"
 			[Register("getLicense", "()Lcom/valnevik/license/AbstractSdkLicense;", "GetGetLicenseHandler")]

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Daldario.Whocalls {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.daldario.whocalls.feature.analytics']/interface[@name='Analytics']"
 	[Register ("com/daldario/whocalls/feature/analytics/Analytics", DoNotGenerateAcw=true)]
-	public partial interface IAnalytics {
+	public partial interface IAnalytics : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.daldario.whocalls.feature.analytics']/interface[@name='Analytics']/method[@name='initAnalytics' and count(parameter)=0]"
 		[Register ("initAnalytics", "()V", "GetInitAnalyticsHandler:Com.Daldario.Whocalls.IAnalyticsInvoker, AndroidAar")]

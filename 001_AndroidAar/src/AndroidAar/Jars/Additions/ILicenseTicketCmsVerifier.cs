@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Daldario.Whocalls {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.daldario.whocalls.sdk']/interface[@name='LicenseTicketCmsVerifier']"
 	[Register ("com/daldario/whocalls/sdk/LicenseTicketCmsVerifier", DoNotGenerateAcw=true)]
-	public partial interface ILicenseTicketCmsVerifier {
+	public partial interface ILicenseTicketCmsVerifier : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.daldario.whocalls.sdk']/interface[@name='LicenseTicketCmsVerifier']/method[@name='extractCmsFromTicket' and count(parameter)=1 and parameter[1][@type='byte[]']]"
 		[Register ("extractCmsFromTicket", "([B)[B", "GetExtractCmsFromTicket_arrayBHandler:Com.Daldario.Whocalls.ILicenseTicketCmsVerifierInvoker, AndroidAar")]

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Daldario.Whocalls {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.daldario.whocalls.sdk']/interface[@name='PhoneListenerAttacher']"
 	[Register ("com/daldario/whocalls/sdk/PhoneListenerAttacher", DoNotGenerateAcw=true)]
-	public partial interface IPhoneListenerAttacher {
+	public partial interface IPhoneListenerAttacher : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.daldario.whocalls.sdk']/interface[@name='PhoneListenerAttacher']/method[@name='attachPhoneListener' and count(parameter)=0]"
 		[Register ("attachPhoneListener", "()V", "GetAttachPhoneListenerHandler:Com.Daldario.Whocalls.IPhoneListenerAttacherInvoker, AndroidAar")]
