@@ -1,7 +1,13 @@
 // Part of the stand-in for Android and the Xamarin.Android runtime (Mono.Android): namespace Android.Widget.
+// Widgets keep what is set on them (text, image, selection); toasts are recorded for the host (AndroidEnvironment.Toasts).
 using System;
+using System.Collections.Generic;
 using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
 using Android.Runtime;
+using Android.Text;
 using Android.Util;
 using Android.Views;
 
@@ -17,6 +23,12 @@ namespace Android.Widget
 		protected FrameLayout (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	public enum Orientation
+	{
+		Horizontal = 0,
+		Vertical = 1,
+	}
+
 	[Register ("android/widget/LinearLayout", DoNotGenerateAcw = true)]
 	public class LinearLayout : ViewGroup
 	{
@@ -25,6 +37,8 @@ namespace Android.Widget
 		public LinearLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		public LinearLayout (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
 		protected LinearLayout (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public virtual Orientation Orientation { get; set; }
 	}
 
 	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
@@ -40,11 +54,209 @@ namespace Android.Widget
 	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
 	public class TextView : View
 	{
+		string text = "";
+		float? textSize;
+
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public TextView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		public TextView (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
 		protected TextView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public enum BufferType
+		{
+			Normal = 0,
+			Spannable = 1,
+			Editable = 2,
+		}
+
+		// Setting the text tells the AfterTextChanged handlers, as a TextWatcher is told.
+		public virtual string Text {
+			get => text;
+			set {
+				text = value ?? "";
+				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
+			}
+		}
+
+		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+
+		public void SetText (string text, BufferType type) => Text = text;
+		public virtual string Hint { get; set; }
+
+		public virtual void SetTextColor (Color color) => CurrentTextColor = color.ToArgb ();
+		public int CurrentTextColor { get; private set; } = Color.Black.ToArgb ();
+
+		// In pixels: 14sp by default.
+		public virtual float TextSize {
+			get => textSize ?? 14 * Resources.DisplayMetrics.ScaledDensity;
+			set => textSize = value;
+		}
+
+		public virtual void SetSingleLine (bool singleLine) { }
+		public virtual void SetMaxLines (int maxLines) { }
+		public virtual void SetIncludeFontPadding (bool includepad) { }
+		public virtual void SetLineSpacing (float add, float mult) { }
+	}
+
+	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
+	public class EditText : TextView
+	{
+		int selection;
+
+		public EditText (Context context) : base (context) { Background = new ColorDrawable (Color.Transparent); }
+		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { Background = new ColorDrawable (Color.Transparent); }
+		protected EditText (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public int SelectionStart => Math.Min (selection, Text.Length);
+		public void SetSelection (int index) => selection = Math.Max (0, Math.Min (index, Text.Length));
+	}
+
+	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
+	public class ImageView : View
+	{
+		public ImageView (Context context) : base (context) { }
+		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ImageView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
+		public ImageView (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { }
+		protected ImageView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public enum ScaleType
+		{
+			Center = 5,
+		}
+
+		public virtual Drawable Drawable { get; private set; }
+		public Bitmap Bitmap { get; private set; }
+		public Color? ColorFilter { get; private set; }
+
+		public virtual void SetImageResource (int resId) { Drawable = resId == 0 ? null : new ResourceDrawable (resId); Bitmap = null; }
+		public virtual void SetImageBitmap (Bitmap bm) { Bitmap = bm; Drawable = null; }
+		public virtual void SetImageDrawable (Drawable drawable) { Drawable = drawable; Bitmap = null; }
+		public void SetColorFilter (Color color) => ColorFilter = color;
+		public virtual void SetScaleType (ScaleType scaleType) { }
+	}
+
+	[Register ("android/widget/ImageButton", DoNotGenerateAcw = true)]
+	public class ImageButton : ImageView
+	{
+		public ImageButton (Context context) : base (context) { }
+		public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected ImageButton (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/widget/ProgressBar", DoNotGenerateAcw = true)]
+	public class ProgressBar : View
+	{
+		public ProgressBar (Context context) : base (context) { }
+		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected ProgressBar (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	[Register ("android/widget/SpinnerAdapter", "", "Android.Widget.ISpinnerAdapterInvoker")]
+	public interface ISpinnerAdapter : IJavaObject, IDisposable
+	{
+		int Count { get; }
+		Java.Lang.Object GetItem (int position);
+	}
+
+	[Register ("android/widget/ArrayAdapter", DoNotGenerateAcw = true)]
+	public class ArrayAdapter<T> : Java.Lang.Object, ISpinnerAdapter
+	{
+		readonly IList<T> objects;
+
+		// The item layouts don't matter: nothing is drawn.
+		public ArrayAdapter (Context context, int textViewResourceId, IList<T> objects) { this.objects = objects; }
+
+		public virtual int Count => objects.Count;
+		public virtual T GetItem (int position) => objects [position];
+		Java.Lang.Object ISpinnerAdapter.GetItem (int position) => objects [position] is T item && item != null ? new Java.Lang.String (item.ToString ()) : null;
+		public virtual void SetDropDownViewResource (int resource) { }
+	}
+
+	[Register ("android/widget/AdapterView", DoNotGenerateAcw = true)]
+	public abstract class AdapterView : ViewGroup
+	{
+		public const int InvalidPosition = -1;
+
+		protected AdapterView (Context context) : base (context) { }
+		protected AdapterView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected AdapterView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public class ItemSelectedEventArgs : EventArgs
+		{
+			public ItemSelectedEventArgs (AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
+			public AdapterView Parent { get; }
+			public View View { get; }
+			public int Position { get; }
+			public long Id { get; }
+		}
+	}
+
+	// A selection from an adapter; SetSelection tells the ItemSelected handlers on the main looper, as Android does.
+	[Register ("android/widget/Spinner", DoNotGenerateAcw = true)]
+	public class Spinner : AdapterView
+	{
+		ISpinnerAdapter adapter;
+
+		public Spinner (Context context) : base (context) { }
+		public Spinner (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected Spinner (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public ISpinnerAdapter Adapter {
+			get => adapter;
+			set {
+				adapter = value;
+				SelectedItemPosition = adapter != null && adapter.Count > 0 ? 0 : InvalidPosition;
+			}
+		}
+
+		public int SelectedItemPosition { get; private set; } = InvalidPosition;
+
+		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+
+		public void SetSelection (int position)
+		{
+			if (adapter == null || position < 0 || position >= adapter.Count || position == SelectedItemPosition)
+				return;
+			SelectedItemPosition = position;
+			Looper.PostToMain (() => ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, null, position, position)));
+		}
+	}
+
+	public enum ToastLength
+	{
+		Short = 0,
+		Long = 1,
+	}
+
+	// Show() records the text for the host (AndroidEnvironment.Toasts).
+	[Register ("android/widget/Toast", DoNotGenerateAcw = true)]
+	public class Toast : Java.Lang.Object
+	{
+		readonly string text;
+
+		Toast (string text, ToastLength duration) { this.text = text; Duration = duration; }
+
+		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast (text, duration);
+
+		public virtual ToastLength Duration { get; set; }
+
+		public virtual void Show ()
+		{
+			lock (AndroidEnvironment.Gate)
+				AndroidEnvironment.toasts.Add (text);
+		}
+	}
+
+	// A layout to be shown by another process (a notification's custom view): its layout id.
+	[Register ("android/widget/RemoteViews", DoNotGenerateAcw = true)]
+	public class RemoteViews : Java.Lang.Object
+	{
+		public RemoteViews (string packageName, int layoutId) { Package = packageName; LayoutId = layoutId; }
+
+		public string Package { get; }
+		public int LayoutId { get; }
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]

@@ -151,4 +151,11 @@ namespace Java.Interop
 			}
 		}
 	}
+
+	public static class JavaObjectExtensions
+	{
+		// As Android.Runtime.Extensions.JavaCast: a managed peer already is what it is.
+		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject =>
+			Android.Runtime.Extensions.JavaCast<TResult> (instance);
+	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for the maker's Java libraries that the bindings of 001, 003 and 005 name and nobody defines:
 // the SDK's managers and updater, the service callback, the SdkBase licence base class and logger level,
-// and the UiKit GDPR check view. Plain managed types; their working members come with the SDK stand-in.
+// and the UiKit GDPR check view. The managers and the updater are partial: their members and the working
+// classes behind them are in Sdk/ (the SDK stand-in).
 using System;
 using Android.Content;
 using Android.Runtime;

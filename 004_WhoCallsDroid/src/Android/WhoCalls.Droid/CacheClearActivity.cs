@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using System;
 using WhoCalls.PortableLogic;
-using WhoCalls.PortableLogic.ServiceClients.NetworkUpdating;
 
 namespace WhoCalls.Droid
 {

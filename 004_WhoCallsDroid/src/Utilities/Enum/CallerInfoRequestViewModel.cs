@@ -8,11 +8,9 @@ namespace WhoCalls.Droid.UI.CallPopups
     using Com.Daldario.Whocalls.Core.Network;
     using MobileSdk.WhoCalls;
     using Plugin.Messaging;
-    using WhoCalls.Droid.SdkContactHelpers;
-    using WhoCalls.PlatformDependent.Droid;
-    using WhoCalls.PlatformDependent.Droid.Utilities;
-    using WhoCalls.PortableLogic;
-    using WhoCalls.Tools;
+    using global::WhoCalls.Droid.SdkContactHelpers;
+    using global::WhoCalls.PlatformDependent.Droid;
+    using global::WhoCalls.PortableLogic;
     using Xamarin.Forms;
     using Application = Android.App.Application;
 

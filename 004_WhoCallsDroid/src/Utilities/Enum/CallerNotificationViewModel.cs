@@ -9,8 +9,7 @@ namespace WhoCalls.Droid.UI.CallPopups
     using Com.Daldario.Whocalls.Core.Network;
     using MobileSdk.WhoCalls;
     using PlatformDependent.Droid;
-    using Utilities;
-    using WhoCalls.Droid.SdkContactHelpers;
+    using global::WhoCalls.Droid.SdkContactHelpers;
     using Localization;
     using PortableLogic;
 

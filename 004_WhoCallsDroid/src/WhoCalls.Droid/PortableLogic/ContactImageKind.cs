@@ -14,8 +14,10 @@ namespace WhoCalls.PortableLogic
 		Color10 = 9,
 		ColorsCount = 10,
 		Spamer = 11,
-		ContactImage = 12,
-		Private = 13,
-		Undefined = 14,
+		Private = 12,
+		Undefined = 13,
+		Initials = Undefined,
+		LocalContactImage = Undefined,
+		ContactImage = 14,
 	}
 }

@@ -29,7 +29,7 @@ namespace WhoCalls
 		    };
 
 		    PhoneNumberFormatServices.ValidationResult phoneValidationresult = PhoneNumberFormatServices.ValidateNumber(_phoneNumber);
-		    if (PhoneNumberFormatServices.ValidationResult.Success != phoneValidationresult)
+		    if (PhoneNumberFormatServices.ValidationResult.Valid != phoneValidationresult)
 		    {
 				result.Result = ValidatableViewModelBase.ValidationResultCode.Fail;
 				result.Reason = PhoneNumberFormatServices.GetValidationFailReason(phoneValidationresult);

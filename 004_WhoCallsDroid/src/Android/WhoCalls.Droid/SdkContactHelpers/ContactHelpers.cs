@@ -1,6 +1,5 @@
 using System;
 using MobileSdk.WhoCalls;
-using WhoCalls.Droid.UI.DefaultAppPromo;
 using WhoCalls.PlatformDependent.Droid;
 using System.Linq;
 using System.Text;
@@ -59,20 +58,20 @@ namespace WhoCalls.Droid.SdkContactHelpers
             return cloudInfo.Status == CloudInfoStatus.NoData;
         }
 
-        public static WhoCalls.PortableLogic.ContactImageKind GetImageKind(this IContact contact, string headerText)
+        public static global::WhoCalls.PortableLogic.ContactImageKind GetImageKind(this IContact contact, string headerText)
         {
             if (contact.IsSpam())
-                return WhoCalls.PortableLogic.ContactImageKind.Spamer;
+                return global::WhoCalls.PortableLogic.ContactImageKind.Spamer;
 
             if (GetImage(contact) != null)
-                return WhoCalls.PortableLogic.ContactImageKind.ContactImage;
+                return global::WhoCalls.PortableLogic.ContactImageKind.ContactImage;
 
             if (contact.IsPrivateNumber)
-                return WhoCalls.PortableLogic.ContactImageKind.Private;
+                return global::WhoCalls.PortableLogic.ContactImageKind.Private;
 
             if (string.IsNullOrWhiteSpace(headerText))
             {
-                return WhoCalls.PortableLogic.ContactImageKind.Undefined;
+                return global::WhoCalls.PortableLogic.ContactImageKind.Undefined;
             }
             else
             {

@@ -29,7 +29,7 @@ namespace WhoCalls.Droid.SdkContactHelpers
                     HashSet timeStampSet = CategoriesManagerInternal.CategoriesManager.TimestampCollection;
                     if ((timeStampSet != null) && (!timeStampSet.IsEmpty))
                     {
-                        var maxTimeStamp = (int)Collections.Max(timeStampSet.ToArray());
+                        var maxTimeStamp = (int)Java.Util.Collections.Max(timeStampSet.ToArray());
                         cytazoCategoriesGroup = CategoriesManagerInternal.CategoriesManager.GetCytazoCategories(maxTimeStamp);
                     }
                 }

@@ -1,5 +1,5 @@
 using Java.Lang;
-using MobileSdk;
+using SdkUpdater = MobileSdk.SdkUpdater;
 using System;
 
 namespace WhoCalls.Droid.SdkUpdaterInterop

@@ -306,7 +306,7 @@ namespace WhoCalls
             IsSpam = ContactHelpers.IsSpam(contact);
             ContactActionText = contact.PhoneBookInfo.Status == PhoneBookInfoStatus.Loaded ? Localization.EditContact.ToUpper() : Localization.NewContact.ToUpper();
             var type = ContactHelpers.GetTypeFlags(contact);
-            IsWebSearchVisible = type == ContactType.None || type == ContactType.G;
+            IsWebSearchVisible = type == ContactType.N || type == ContactType.G;
         }
 
         private void OnContactChanged(object sender, string number)

@@ -26,7 +26,7 @@ namespace WhoCalls.CallLog.ViewModel
                     Config.BackgroundServiceAllowed;
 
                 bool contactsPermissionNotSet =
-                    Permissions.HasReadContactsPermission() != PermissionStatus.Granted &&
+                    Permissions.HasReadContactsPermission() != PermissionResult.Granted &&
                     WhoCallsSettings.IgnoreContactsPermission;
 
                 bool problemDevicesInfoIgnored = CoreServices.Instance.DeviceUserNeedsWarning
@@ -49,7 +49,7 @@ namespace WhoCalls.CallLog.ViewModel
                      WhoCallsSettings.IsShowServiceNotification);
 
                 bool contactsPermissionNotSet =
-                    Permissions.HasReadContactsPermission() == PermissionStatus.Granted ||
+                    Permissions.HasReadContactsPermission() == PermissionResult.Granted ||
                     WhoCallsSettings.IgnoreContactsPermission; // Permissions granted or ignored
 
                 bool problemDevicesInfoHandled =

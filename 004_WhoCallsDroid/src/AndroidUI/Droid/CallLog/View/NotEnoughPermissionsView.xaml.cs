@@ -6,8 +6,6 @@ using WhoCalls.Droid.SdkContactHelpers;
 using MobileSdk.WhoCalls;
 using WhoCalls.UI.Localization;
 using WhoCalls.CallLog.ViewModel;
-using WhoCalls.Helpers;
-using WhoCalls.EventHelpers;
 using WhoCalls.PlatformDependent.Droid;
 using WhoCalls.PlatformDependent;
 using SkiaSharp.Views.Forms;

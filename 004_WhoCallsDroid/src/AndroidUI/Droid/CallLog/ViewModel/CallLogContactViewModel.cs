@@ -1,5 +1,4 @@
 using System.Linq;
-using WhoCalls.Common;
 using Xamarin.Forms;
 using WhoCalls.Droid.SdkContactHelpers;
 using WhoCalls.PortableLogic;

@@ -12,7 +12,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using WhoCalls.PortableLogic;
 using WhoCalls.UITools;
-using WhoCalls.CytazoServices.Services;
 using Context = Android.Content.Context;
 using System.IO;
 using WhoCalls.Droid;

@@ -10,10 +10,8 @@ namespace WhoCalls
     using Android.Support.Design.Widget;
     using Newtonsoft.Json;
 	using PortableLogic;
-	using PortableLogic.Tools.Mvvm;
-    using WhoCalls.Droid;
+    using global::WhoCalls.Droid;
     using Xamarin.Forms;
-	using PlatformDependent.Droid.PhoneAndSms;
 	using Droid.Localization;
     using MobileSdk.WhoCalls;
     using PlatformDependent.Droid;
@@ -477,7 +475,7 @@ namespace WhoCalls
                                        };
 
             PhoneNumberFormatServices.ValidationResult res = PhoneNumberFormatServices.ValidateNumber(phoneNumber);
-            if (res != PhoneNumberFormatServices.ValidationResult.Ok)
+            if (res != PhoneNumberFormatServices.ValidationResult.Valid)
             {
                 validationResult.Result = ValidationResultCode.Fail;
                 validationResult.Reason = PhoneNumberFormatServices.GetValidationFailReason(res);

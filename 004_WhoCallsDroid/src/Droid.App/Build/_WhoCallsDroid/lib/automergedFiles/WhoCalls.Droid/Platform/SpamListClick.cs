@@ -2,7 +2,6 @@ using MobileSdk.WhoCalls;
 using WhoCalls.PortableLogic;
 using WhoCalls.PlatformDependent.Droid;
 using Java.Lang;
-using WhoCalls.Forms.Spam;
 using System.Threading.Tasks;
 using Com.Daldario.Whocalls.Feature.Spam.List.View;
 

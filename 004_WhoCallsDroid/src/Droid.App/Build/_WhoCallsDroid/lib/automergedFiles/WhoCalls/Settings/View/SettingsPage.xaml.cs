@@ -5,11 +5,9 @@ namespace WhoCalls
     using Android.App;
     using Android.Support.Design.Widget;
     using PortableLogic;
-    using PortableLogic.Tools.Mvvm;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
-    using WhoCalls.Forms;
-    using GooglePlayStats;
+    using global::WhoCalls.Forms;
 	
 	[XamlFilePath ("Settings\\View\\SettingsPage.xaml")]
 	public partial class SettingsPage: TabbedContentPage, ITabNavigationAware
