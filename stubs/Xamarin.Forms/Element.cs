@@ -83,17 +83,23 @@ namespace Xamarin.Forms
 			return null;
 		}
 
+		// Raised after a logical child is added or removed (the platform keeps the native tree in step).
+		public event EventHandler<ElementEventArgs> ChildAdded;
+		public event EventHandler<ElementEventArgs> ChildRemoved;
+
 		internal void AddLogicalChild(Element child)
 		{
 			if (child == null) return;
 			_logicalChildren.Add(child);
 			child.Parent = this;
+			ChildAdded?.Invoke(this, new ElementEventArgs(child));
 		}
 
 		internal void RemoveLogicalChild(Element child)
 		{
 			if (child == null || !_logicalChildren.Remove(child)) return;
 			if (child.Parent == this) child.Parent = null;
+			ChildRemoved?.Invoke(this, new ElementEventArgs(child));
 		}
 
 		protected override void OnBindingContextChanged()
@@ -116,6 +122,12 @@ namespace Xamarin.Forms
 			value = null;
 			return false;
 		}
+	}
+
+	public class ElementEventArgs : EventArgs
+	{
+		public ElementEventArgs(Element element) => Element = element ?? throw new ArgumentNullException(nameof(element));
+		public Element Element { get; }
 	}
 
 	public static class NameScopeExtensions

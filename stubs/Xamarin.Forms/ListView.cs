@@ -99,6 +99,9 @@ namespace Xamarin.Forms
 		public event EventHandler<SelectedItemChangedEventArgs> ItemSelected;
 		public event EventHandler<ItemTappedEventArgs> ItemTapped;
 
+		// Raised after Cells changed (the platform's list renderer follows it).
+		internal event EventHandler CellsChanged;
+
 		// What a tap on a row does: selects its item (unless selection is off), then raises ItemTapped.
 		public void NotifyRowTapped(int index)
 		{
@@ -129,8 +132,9 @@ namespace Xamarin.Forms
 					break;
 				default:
 					RebuildCells();
-					break;
+					return;
 			}
+			CellsChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		void RebuildCells()
@@ -138,8 +142,8 @@ namespace Xamarin.Forms
 			foreach (var cell in _cells) Release(cell);
 			_cells.Clear();
 			var source = ItemsSource;
-			if (source == null) return;
-			foreach (var item in source.Cast<object>().ToList()) _cells.Add(Realize(item));
+			if (source != null) foreach (var item in source.Cast<object>().ToList()) _cells.Add(Realize(item));
+			CellsChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		Cell Realize(object item)

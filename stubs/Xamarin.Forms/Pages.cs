@@ -101,6 +101,18 @@ namespace Xamarin.Forms
 		public View Content { get => (View)GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
 	}
 
+	public class ModalPushedEventArgs : EventArgs
+	{
+		public ModalPushedEventArgs(Page modal) => Modal = modal;
+		public Page Modal { get; }
+	}
+
+	public class ModalPoppedEventArgs : EventArgs
+	{
+		public ModalPoppedEventArgs(Page modal) => Modal = modal;
+		public Page Modal { get; }
+	}
+
 	public class NavigationEventArgs : EventArgs
 	{
 		public NavigationEventArgs(Page page) => Page = page ?? throw new ArgumentNullException(nameof(page));
@@ -169,6 +181,7 @@ namespace Xamarin.Forms
 			var previous = Shown(modal);
 			modal.Add(page);
 			page.Parent = Application.Current;
+			Application.Current?.OnModalPushed(page);
 			if (previous == null || previous.HasAppeared)
 			{
 				previous?.SendDisappearing();
@@ -186,6 +199,7 @@ namespace Xamarin.Forms
 			var wasShown = page.HasAppeared;
 			page.SendDisappearing();
 			page.Parent = null;
+			Application.Current?.OnModalPopped(page);
 			if (wasShown) Shown(modal)?.SendAppearing();
 			return Task.FromResult(page);
 		}
@@ -381,6 +395,12 @@ namespace Xamarin.Forms
 
 		internal bool IsResourcesCreated => _resources != null;
 		bool IResourcesProvider.IsResourcesCreated => _resources != null;
+
+		// Raised when a page is pushed on or popped off the modal stack (the platform shows the top one).
+		public event EventHandler<ModalPushedEventArgs> ModalPushed;
+		public event EventHandler<ModalPoppedEventArgs> ModalPopped;
+		internal void OnModalPushed(Page page) => ModalPushed?.Invoke(this, new ModalPushedEventArgs(page));
+		internal void OnModalPopped(Page page) => ModalPopped?.Invoke(this, new ModalPoppedEventArgs(page));
 
 		// Called by the platform when the app starts, goes to the background and comes back.
 		public void SendStart() => OnStart();

@@ -109,7 +109,7 @@ namespace WhoCalls.Droid
                     if (cloudInfo != null)
                     {
                         intent.PutExtra(ContactsContract.Intents.Insert.Name, cloudInfo.Name);
-                        intent.PutExtra(ContactsContract.Intents.Insert.PostalAddress, WhoCalls.Droid.SdkContactHelpers.ContactHelpers.GetAddressString(cloudInfo.Address));
+                        intent.PutExtra(ContactsContract.Intents.Insert.PostalAddress, global::WhoCalls.Droid.SdkContactHelpers.ContactHelpers.GetAddressString(cloudInfo.Address));
                         intent.PutExtra(ContactsContract.Intents.Insert.Email, cloudInfo.Email);
                     }
 

@@ -16,9 +16,9 @@ namespace WhoCalls.Droid
     {
         public static void TryInitForms(Context activity, Bundle bundle)
         {
-            Forms.SetFlags(new[] {"FastRenderers_Experimental"});
-            Forms.Init(activity, bundle);
-            WhoCalls.PortableLogic.Log.Message("Forms.Init", Severity.Debug);
+            global::Xamarin.Forms.Forms.SetFlags(new[] {"FastRenderers_Experimental"});
+            global::Xamarin.Forms.Forms.Init(activity, bundle);
+            global::WhoCalls.PortableLogic.Log.Message("Forms.Init", Severity.Debug);
         }
 
         private static Handler _handler = new Handler(Looper.MainLooper);

@@ -3,6 +3,7 @@ using System.Globalization;
 using WhoCalls.Droid;
 using WhoCalls.PortableLogic;
 using Xamarin.Forms;
+using Application = Xamarin.Forms.Application;
 
 namespace WhoCalls
 {

@@ -8,7 +8,7 @@ namespace WhoCalls.Droid {
 	/// </summary>
 	public partial class Resource {
 		
-		public class String {
+		public partial class String {
 			
 			// aapt resource value: 0x7f0f01b0
 			public const int AddToContacts = 2131296688;

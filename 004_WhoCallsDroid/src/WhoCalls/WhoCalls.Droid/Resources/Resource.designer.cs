@@ -5,7 +5,7 @@ namespace WhoCalls.Droid {
 	
 	public partial class Resource {
 		
-		public class Layout {
+		public partial class Layout {
 			
 			// aapt resource value: 0x7f040000
 			public const int abc_action_bar_title_item = 2130968576;

@@ -4,8 +4,6 @@ using System.Threading.Tasks;
 using WhoCalls.CallLog.Workers;
 using WhoCalls.PlatformDependent.Droid;
 using WhoCalls.PortableLogic;
-using WhoCalls.UI.ContentViews.NumberStatus;
-using WhoCalls.UI.ContentViews.Spammer;
 using Xamarin.Forms;
 using CarouselPage = Xamarin.Forms.CarouselPage;
 

@@ -10,5 +10,15 @@ namespace WhoCalls.UITools
         {
             InitializeComponent();
         }
+
+        public void Show()
+        {
+            IsVisible = true;
+        }
+
+        public void Hide()
+        {
+            IsVisible = false;
+        }
     }
 }

@@ -13,6 +13,7 @@ using System.Text.RegularExpressions;
 using WhoCalls.PortableLogic;
 using WhoCalls.UITools;
 using Context = Android.Content.Context;
+using Application = Android.App.Application;
 using System.IO;
 using WhoCalls.Droid;
 
@@ -265,7 +266,7 @@ namespace WhoCalls.PlatformDependent.Droid
 
         private string CalculateMd5OfHardwareId()
         {
-            return new Utils().HardwareIdHash;
+            return new MobileSdk.WhoCalls.Internals.Utils().HardwareIdHash;
         }
 
         #endregion
