@@ -5,6 +5,8 @@ using Java.Lang;
 using WhoCalls.PortableLogic;
 using WhoCalls.PlatformDependent.Droid;
 
+[assembly: Xamarin.Forms.Dependency(typeof(WhoCalls.Droid.LocalHtmlRetriever))]
+
 namespace WhoCalls.Droid
 {
     class LocalHtmlRetriever : ILocalHtmlRetriever

@@ -4,6 +4,8 @@ using System.Threading;
 using Java.Util;
 using WhoCalls.PortableLogic.Localization;
 
+[assembly: Xamarin.Forms.Dependency(typeof(WhoCalls.Droid.Localize))]
+
 namespace WhoCalls.Droid
 {
     class Localize : ILocalize
