@@ -203,10 +203,10 @@ namespace AndroidHost
 			return nodes;
 		}
 
-		// A target's names (x:Name, id name) and the texts it shows.
+		// A target's names (x:Name, AutomationId, id name) and the texts it shows.
 		static (string[] Names, string[] Texts) Labels(object target) => target switch {
 			Tab tab => (new[] { tab.Page.StyleId }, new[] { tab.Page.Title }),
-			XF.Element e => (new[] { e.StyleId }, new[] { TextOf(e), (e as XF.Entry)?.Placeholder, (e as XF.Page)?.Title, (e as XF.Picker)?.Title }),
+			XF.Element e => (new[] { e.StyleId, e.AutomationId }, new[] { TextOf(e), (e as XF.Entry)?.Placeholder, (e as XF.Page)?.Title, (e as XF.Picker)?.Title }),
 			AView view => (new[] { view.Id == AView.NoId ? null : AndroidEnvironment.ResourceName(view.Id) }, new[] { (view as TextView)?.Text, (view as TextView)?.Hint }),
 			AndroidEnvironment.PostedNotification n => (new string[0], new[] { n.Title, n.Text }),
 			_ => (new string[0], new string[0]),
