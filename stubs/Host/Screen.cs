@@ -3,8 +3,9 @@
 // The screen, one element a line, indented two spaces per level:
 //   activity <class>  [(paused|stopped)]                       the activity on top of the app's task, then
 //     for a FormsAppCompatActivity the Forms page shown (the top of the modal stack, else Application.Current.MainPage;
-//     a NavigationPage shows its current page, a TabbedPage one line per tab, 'tab <i> "<title>" (current)', and then
-//     its current page), for another activity its content views;
+//     a NavigationPage shows the back icon of its toolbar when there is one, 'ImageButton "Navigate up"', and its current
+//     page, a TabbedPage one line per tab, 'tab <i> "<title>" (current)', and then its current page), for another
+//     activity its content views;
 //   overlay <n>                                                each window added through the WindowManager, its views
 //   notification <id>: "<title>" "<text>"
 //   toast: "<text>"                                            each toast once
@@ -15,7 +16,9 @@
 // An element's line: type, #x:Name (Forms StyleId / Android id name), its text or value in quotes ("placeholder",
 // "hint", "source", picker "item (index of count)", "running"/"stopped", ListView "(n rows)" and "row <i>:" lines,
 // carousel "position <i> of <n>"), [disabled], and [hidden] / [gone] / [invisible] (whose children aren't shown).
-// type sets the text through the EditText of the element's renderer when it has one, else on the element.
+// Where the element's renderer has a native view, the finger acts on it: type selects the EditText's text and types
+// over it through the keyboard's input connection (an entry wrapped in a ContentView takes the typing too), a tab is
+// tapped in the tab bar the renderer shows, pick selects in the renderer's Spinner; else the element is set.
 // tap/type/pick look for an element by x:Name, id name or shown text (ignoring case), else by type name, top first:
 // overlays (newest first), the activity's elements, then notifications (by title or text).
 using System;
@@ -26,6 +29,7 @@ using System.Reflection;
 using Android.App;
 using Android.Runtime;
 using Android.Views;
+using Android.Views.InputMethods;
 using Android.Widget;
 using CarouselView.FormsPlugin.Abstractions;
 using Xamarin.Forms.Internals;
@@ -98,8 +102,27 @@ namespace AndroidHost
 
 		static void SelectTab(XF.Page owner, int index)
 		{
+			if (TabView(owner, index) is AView tab && tab.PerformClick()) return;
 			if (owner is XF.MultiPage<XF.Page> m) m.CurrentPage = m.Children[index];
 			else if (owner is XF.MultiPage<XF.ContentPage> c) c.CurrentPage = c.Children[index];
+		}
+
+		// The tab's view in the tab bar (BottomNavigationBar's item container) of the page's renderer, if it shows one.
+		static AView TabView(XF.Page owner, int index)
+		{
+			var id = AndroidEnvironment.ResourceId("id", "bb_bottom_bar_item_container");
+			return id == 0 ? null : (Native(owner)?.FindViewById(id) as ViewGroup)?.GetChildAt(index);
+		}
+
+		// The view of the element's renderer, when it is on screen.
+		static AView Native(XF.VisualElement element) => XF.Platform.Android.Platform.GetRenderer(element)?.View;
+
+		// The navigation (back) icon of the navigation page's toolbar, when the toolbar and the icon are shown.
+		static AView NavigationIcon(XF.NavigationPage navigation)
+		{
+			var toolbar = Native(navigation) is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt)
+				.OfType<Android.Support.V7.Widget.Toolbar>().FirstOrDefault() : null;
+			return toolbar?.Visibility == ViewStates.Visible && toolbar.NavigationIcon != null && toolbar.ChildCount > 0 ? toolbar.GetChildAt(0) : null;
 		}
 
 		static void PageNodes(List<Node> nodes, XF.Page page, int depth, string prefix = "")
@@ -110,6 +133,7 @@ namespace AndroidHost
 			foreach (var item in page.ToolbarItems) nodes.Add(new Node { Target = item, Depth = depth + 1, Line = Describe(item) });
 			if (page is XF.NavigationPage navigation)
 			{
+				if (NavigationIcon(navigation) is AView up) ViewNodes(nodes, up, depth + 1);
 				if (navigation.CurrentPage != null) PageNodes(nodes, navigation.CurrentPage, depth + 1);
 			}
 			else if (Pages(page, out var children, out var current))
@@ -184,6 +208,7 @@ namespace AndroidHost
 			if (view.Id != AView.NoId && AndroidEnvironment.ResourceName(view.Id) is string id) parts.Add("#" + id);
 			if (view is EditText edit && string.IsNullOrEmpty(edit.Text) && edit.Hint != null) parts.Add("hint " + Q(edit.Hint));
 			else if (view is TextView textView) parts.Add(Q(textView.Text));
+			else if (view.ContentDescription != null) parts.Add(Q(view.ContentDescription));
 			if (view is Spinner spinner) parts.Add("selected " + spinner.SelectedItemPosition);
 			if (hidden) parts.Add(view.Visibility == ViewStates.Gone ? "[gone]" : "[invisible]");
 			nodes.Add(new Node { Target = view, Depth = depth, Line = string.Join(" ", parts), Hidden = hidden });
@@ -207,7 +232,7 @@ namespace AndroidHost
 		static (string[] Names, string[] Texts) Labels(object target) => target switch {
 			Tab tab => (new[] { tab.Page.StyleId }, new[] { tab.Page.Title }),
 			XF.Element e => (new[] { e.StyleId, e.AutomationId }, new[] { TextOf(e), (e as XF.Entry)?.Placeholder, (e as XF.Page)?.Title, (e as XF.Picker)?.Title }),
-			AView view => (new[] { view.Id == AView.NoId ? null : AndroidEnvironment.ResourceName(view.Id) }, new[] { (view as TextView)?.Text, (view as TextView)?.Hint }),
+			AView view => (new[] { view.Id == AView.NoId ? null : AndroidEnvironment.ResourceName(view.Id) }, new[] { (view as TextView)?.Text, (view as TextView)?.Hint, view.ContentDescription }),
 			AndroidEnvironment.PostedNotification n => (new string[0], new[] { n.Title, n.Text }),
 			_ => (new string[0], new string[0]),
 		};
@@ -244,6 +269,8 @@ namespace AndroidHost
 		// element's parents are tried (a label inside a tappable frame or a row).
 		static void TapElement(XF.Element element, string line)
 		{
+			// The touch lands on what a ContentView draws (a button inside a TextButton), then goes up from there.
+			while (element is XF.ContentView { Content: XF.View content }) element = content;
 			for (var e = element; e != null && !(e is XF.Page); e = e.Parent)
 			{
 				var taps = (e as XF.View)?.GestureRecognizers.OfType<XF.TapGestureRecognizer>().ToList();
@@ -259,13 +286,21 @@ namespace AndroidHost
 
 		void TypeText(string name, string text, TextWriter w)
 		{
-			var node = Find(name, t => t is XF.InputView || t is EditText);
-			var input = node.Target as XF.InputView;
-			var edit = input == null ? (EditText)node.Target : FirstEditText(XF.Platform.Android.Platform.GetRenderer(input)?.View);
-			if (edit != null) edit.Text = text;
+			var node = Find(name, t => t is XF.InputView || t is EditText || t is XF.ContentView wrapper && InputIn(wrapper) != null);
+			var input = node.Target as XF.InputView ?? (node.Target is XF.ContentView wrapper ? InputIn(wrapper) : null);
+			var edit = input == null ? (EditText)node.Target : FirstEditText(Native(input));
+			if (edit != null)
+			{
+				edit.SelectAll();
+				edit.OnCreateInputConnection(new EditorInfo()).CommitText(text, 1);
+			}
 			else input.Text = text;
 			w.WriteLine("typed into " + Now(node));
 		}
+
+		// The first entry or editor inside a ContentView (a control made of an entry and what goes with it).
+		static XF.InputView InputIn(XF.Element e) =>
+			e as XF.InputView ?? e.LogicalChildren.Select(InputIn).FirstOrDefault(i => i != null && i.IsVisible);
 
 		// The EditText of an entry's or editor's renderer (typing goes through it, as the keyboard's does).
 		static EditText FirstEditText(AView view)
@@ -276,13 +311,24 @@ namespace AndroidHost
 			return null;
 		}
 
+		static T FirstOf<T>(AView view) where T : AView
+		{
+			if (view is T found) return found;
+			for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
+				if (FirstOf<T>(group.GetChildAt(i)) is T below) return below;
+			return null;
+		}
+
 		void Pick(string name, int index, TextWriter w)
 		{
 			var node = Find(name, t => t is XF.Picker || t is XF.ListView || t is CarouselViewControl || t is Spinner || t is XF.Page p && Pages(p, out _, out _));
 			int Check(int count) => index >= 0 && index < count ? index : throw Error($"{node.Line.Trim()} has no item {index} (it has {count})");
 			switch (node.Target)
 			{
-				case XF.Picker picker: picker.SelectedIndex = Check(picker.Items.Count); break;
+				case XF.Picker picker:
+					if (FirstOf<Spinner>(Native(picker)) is Spinner dropDown) dropDown.SetSelection(Check(picker.Items.Count));
+					else picker.SelectedIndex = Check(picker.Items.Count);
+					break;
 				case XF.ListView list: list.NotifyRowTapped(Check(list.Cells.Count)); break;
 				case CarouselViewControl carousel: carousel.Position = Check(carousel.Children.Count); break;
 				case Spinner spinner: spinner.SetSelection(index); break;

@@ -143,18 +143,34 @@ namespace Android.Support.V7.Widget
 		protected AppCompatImageView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	// The navigation icon is an ImageButton ("Navigate up") at the toolbar's start, there while an icon is set; a click
+	// on it goes to the navigation listener.
 	[Register ("android/support/v7/widget/Toolbar", DoNotGenerateAcw = true)]
 	public class Toolbar : ViewGroup
 	{
-		View.IOnClickListener navigationListener;
+		ImageButton navButton;
 
 		public Toolbar (Context context) : base (context) { }
 		public Toolbar (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected Toolbar (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public virtual Drawable NavigationIcon { get; set; }
+		public virtual Drawable NavigationIcon {
+			get => navButton?.Parent == this ? navButton.Drawable : null;
+			set {
+				if (value == null) {
+					RemoveView (NavButton);
+					return;
+				}
+				NavButton.SetImageDrawable (value);
+				if (navButton.Parent == null)
+					AddView (navButton, 0);
+			}
+		}
+
 		public virtual void SetNavigationIcon (int resId) => NavigationIcon = resId == 0 ? null : Resources.GetDrawable (resId);
-		public virtual void SetNavigationOnClickListener (View.IOnClickListener listener) => navigationListener = listener;
+		public virtual void SetNavigationOnClickListener (View.IOnClickListener listener) => NavButton.SetOnClickListener (listener);
+
+		ImageButton NavButton => navButton ??= new ImageButton (Context) { ContentDescription = "Navigate up" };
 	}
 }
 

@@ -115,6 +115,7 @@ namespace Android.Views
 		public IViewParent Parent { get; internal set; }
 		public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public virtual Drawable Background { get; set; }
+		public virtual string ContentDescription { get; set; }
 		public LayerType LayerType { get; private set; }
 
 		public virtual void SetBackgroundColor (Color color) => Background = new ColorDrawable (color);

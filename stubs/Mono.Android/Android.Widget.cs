@@ -10,6 +10,7 @@ using Android.Runtime;
 using Android.Text;
 using Android.Util;
 using Android.Views;
+using Android.Views.InputMethods;
 
 namespace Android.Widget
 {
@@ -75,9 +76,16 @@ namespace Android.Widget
 			get => text;
 			set {
 				text = value ?? "";
+				OnTextSet ();
 				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
 			}
 		}
+
+		// Before the watchers are told (an EditText puts its cursor at the start, as setText does).
+		internal virtual void OnTextSet () { }
+
+		// What a soft keyboard types into: only editable text views have a connection.
+		public virtual IInputConnection OnCreateInputConnection (EditorInfo outAttrs) => null;
 
 		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
@@ -102,14 +110,43 @@ namespace Android.Widget
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
 	public class EditText : TextView
 	{
-		int selection;
+		int selectionStart, selectionEnd;
 
 		public EditText (Context context) : base (context) { Background = new ColorDrawable (Color.Transparent); }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { Background = new ColorDrawable (Color.Transparent); }
 		protected EditText (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public int SelectionStart => Math.Min (selection, Text.Length);
-		public void SetSelection (int index) => selection = Math.Max (0, Math.Min (index, Text.Length));
+		// The cursor (or the selected range).
+		public int SelectionStart => Math.Min (selectionStart, Text.Length);
+		public int SelectionEnd => Math.Min (selectionEnd, Text.Length);
+		public void SetSelection (int index) => selectionStart = selectionEnd = Math.Max (0, Math.Min (index, Text.Length));
+		public void SelectAll () { selectionStart = 0; selectionEnd = Text.Length; }
+
+		int? typedCursor;
+
+		internal override void OnTextSet ()
+		{
+			selectionStart = selectionEnd = typedCursor ?? 0;
+			typedCursor = null;
+		}
+
+		public override IInputConnection OnCreateInputConnection (EditorInfo outAttrs) => new KeyboardConnection (this);
+
+		// The keyboard's text replaces the selection and the cursor goes after it; then the watchers are told.
+		sealed class KeyboardConnection : Java.Lang.Object, IInputConnection
+		{
+			readonly EditText edit;
+
+			public KeyboardConnection (EditText edit) { this.edit = edit; }
+
+			public bool CommitText (string text, int newCursorPosition)
+			{
+				int start = Math.Min (edit.SelectionStart, edit.SelectionEnd), end = Math.Max (edit.SelectionStart, edit.SelectionEnd);
+				edit.typedCursor = start + (text ?? "").Length;
+				edit.Text = edit.Text.Substring (0, start) + (text ?? "") + edit.Text.Substring (end);
+				return true;
+			}
+		}
 	}
 
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
@@ -193,11 +230,14 @@ namespace Android.Widget
 		}
 	}
 
-	// A selection from an adapter; SetSelection tells the ItemSelected handlers on the main looper, as Android does.
+	// A selection from an adapter (a new adapter selects its first item). As Android does after a layout, the
+	// ItemSelected handlers are told on the main looper of the selected item when it differs from the one last told.
 	[Register ("android/widget/Spinner", DoNotGenerateAcw = true)]
 	public class Spinner : AdapterView
 	{
 		ISpinnerAdapter adapter;
+		int toldPosition = InvalidPosition;
+		bool checkPosted;
 
 		public Spinner (Context context) : base (context) { }
 		public Spinner (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -208,6 +248,7 @@ namespace Android.Widget
 			set {
 				adapter = value;
 				SelectedItemPosition = adapter != null && adapter.Count > 0 ? 0 : InvalidPosition;
+				CheckSelectionChanged ();
 			}
 		}
 
@@ -220,7 +261,22 @@ namespace Android.Widget
 			if (adapter == null || position < 0 || position >= adapter.Count || position == SelectedItemPosition)
 				return;
 			SelectedItemPosition = position;
-			Looper.PostToMain (() => ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, null, position, position)));
+			CheckSelectionChanged ();
+		}
+
+		void CheckSelectionChanged ()
+		{
+			if (checkPosted)
+				return;
+			checkPosted = true;
+			Looper.PostToMain (() => {
+				checkPosted = false;
+				var position = SelectedItemPosition;
+				if (position == toldPosition || position == InvalidPosition)
+					return;
+				toldPosition = position;
+				ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, null, position, position));
+			});
 		}
 	}
 

@@ -33,6 +33,8 @@ namespace BottomNavigationBar
 
 	public class BottomBar : FrameLayout
 	{
+		const int BarHeightDp = 56;
+
 		readonly LinearLayout _itemContainer;
 		IOnTabClickListener _listener;
 
@@ -44,6 +46,23 @@ namespace BottomNavigationBar
 
 		// The tab views, in tab order.
 		public ViewGroup ItemContainer => _itemContainer;
+
+		// The bar is 56dp high (at most what it is given), across the width it is given; the tabs share the width.
+		protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+		{
+			int width = MeasureSpec.GetSize(widthMeasureSpec), height = (int)(BarHeightDp * Resources.DisplayMetrics.Density);
+			if (MeasureSpec.GetMode(heightMeasureSpec) != MeasureSpecMode.Unspecified) height = System.Math.Min(height, MeasureSpec.GetSize(heightMeasureSpec));
+			_itemContainer.Measure(MeasureSpec.MakeMeasureSpec(width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Exactly));
+			SetMeasuredDimension(width, height);
+		}
+
+		protected override void OnLayout(bool changed, int left, int top, int right, int bottom)
+		{
+			int width = right - left, height = bottom - top, count = _itemContainer.ChildCount;
+			_itemContainer.Layout(0, 0, width, height);
+			for (int i = 0; i < count; i++)
+				_itemContainer.GetChildAt(i).Layout(i * width / count, 0, (i + 1) * width / count, height);
+		}
 
 		public int CurrentTabPosition { get; private set; }
 

@@ -41,6 +41,9 @@ namespace Xamarin.Forms
 
 		internal bool HasAppeared => _hasAppeared;
 
+		// Set by the Android platform while a renderer that puts the child pages on screen itself shows this page.
+		internal bool ChildPagesShownByRenderer { get; set; }
+
 		public void SendAppearing()
 		{
 			if (_hasAppeared) return;
@@ -329,7 +332,7 @@ namespace Xamarin.Forms
 	public abstract class MultiPage<T> : Page where T : Page
 	{
 		public static readonly BindableProperty CurrentPageProperty = BindableProperty.Create(nameof(CurrentPage), typeof(T), typeof(MultiPage<T>), null,
-			propertyChanged: (b, o, n) => ((MultiPage<T>)b).OnCurrentPageChanged());
+			propertyChanged: (b, o, n) => ((MultiPage<T>)b).ShowCurrent((Page)o, (Page)n));
 
 		readonly ElementCollection<T> _children;
 
@@ -350,6 +353,15 @@ namespace Xamarin.Forms
 		internal override Page ShownChild => CurrentPage;
 
 		protected virtual void OnCurrentPageChanged() => CurrentPageChanged?.Invoke(this, EventArgs.Empty);
+
+		// As the platform's tabbed page does: on screen, the page left disappears and the page chosen appears (unless
+		// the page's own renderer shows the child pages, and so tells them).
+		void ShowCurrent(Page previous, Page current)
+		{
+			if (HasAppeared && !ChildPagesShownByRenderer) previous?.SendDisappearing();
+			OnCurrentPageChanged();
+			if (HasAppeared && !ChildPagesShownByRenderer) current?.SendAppearing();
+		}
 	}
 
 	public class TabbedPage : MultiPage<Page> { }

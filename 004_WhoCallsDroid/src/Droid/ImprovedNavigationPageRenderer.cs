@@ -17,6 +17,8 @@ using WhoCalls.UITools;
 using WhoCalls.PortableLogic;
 using System.IO;
 
+[assembly: ExportRenderer(typeof(NavigationPage), typeof(WhoCalls.Droid.UI.ImprovedNavigationPageRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
 	public class ImprovedNavigationPageRenderer : NavigationPageRenderer, Android.Views.View.IOnClickListener

@@ -9,6 +9,8 @@ using Android.Content;
 using Xamarin.Forms.Platform.Android;
 using Android.Widget;
 
+[assembly: ExportRenderer(typeof(WhoCalls.UITools.CustomRenderedViews.DropDownPicker), typeof(WhoCalls.Droid.UI.DropDownPickerRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     public class DropDownPickerRenderer : ViewRenderer<Picker, Spinner>

@@ -7,6 +7,8 @@ using Android.Content;
 using Java.Lang;
 using WhoCalls.PortableLogic;
 
+[assembly: ExportRenderer(typeof(WhoCalls.UITools.MaterialButton), typeof(WhoCalls.Droid.UI.MaterialButtonRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
 

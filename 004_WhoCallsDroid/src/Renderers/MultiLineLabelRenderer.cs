@@ -11,6 +11,8 @@ using Java.Lang;
 using WhoCalls.UITools;
 
 
+[assembly: ExportRenderer(typeof(WhoCalls.UITools.MultiLineLabel), typeof(WhoCalls.Droid.UI.MultiLineLabelRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
 	public class MultiLineLabelRenderer : LabelRenderer

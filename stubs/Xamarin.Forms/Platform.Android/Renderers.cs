@@ -72,6 +72,8 @@ namespace Xamarin.Forms.Platform.Android
 				_packager?.Dispose();
 				_packager = null;
 			}
+			if (oldElement is Page oldPage) oldPage.ChildPagesShownByRenderer = false;
+			if (element is Page page) page.ChildPagesShownByRenderer = !AutoPackage;
 			OnElementChanged(new ElementChangedEventArgs<TElement>(oldElement, element));
 			if (element == null) return;
 			UpdateBackgroundColor();
@@ -85,6 +87,14 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) => ElementChanged?.Invoke(this, e);
+
+		// A page renderer that this renderer puts on screen itself (not through the packager) is attached to the
+		// window: its page appears, as a page renderer does then, when this page is on screen.
+		public override void AddView(AView child, int index)
+		{
+			base.AddView(child, index);
+			if (!AutoPackage && child is IVisualElementRenderer { Element: Page page } && Element is Page { HasAppeared: true }) page.SendAppearing();
+		}
 
 		protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
@@ -139,6 +149,7 @@ namespace Xamarin.Forms.Platform.Android
 				_packager = null;
 				if (Element != null)
 				{
+					if (Element is Page page) page.ChildPagesShownByRenderer = false;
 					Element.PropertyChanged -= _propertyChangeHandler;
 					if (Platform.GetRenderer(Element) == this) Platform.SetRenderer(Element, null);
 					Element = null;

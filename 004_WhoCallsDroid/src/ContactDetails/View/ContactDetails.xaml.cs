@@ -93,6 +93,7 @@ namespace WhoCalls
 	                    var viewCategory = new ContactCategory {BindingContext = category};
 	                    Categories.Children.Add(viewCategory);
 	                }
+	                Categories.IsVisible = !_viewModel.Categories.IsEmpty;
 	            }
 	            finally
 	            {

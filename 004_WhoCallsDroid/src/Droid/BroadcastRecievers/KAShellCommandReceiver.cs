@@ -234,7 +234,7 @@ namespace WhoCalls.Droid.BroadcastRecievers
                 report = GetUpdateReport(updateHistory);
             }
 
-            if (updateResult.EventType != UpdateEventArgs.EventTypes.Finished)
+            if (updateResult?.EventType != UpdateEventArgs.EventTypes.Finished)
             {
                 Log.Message($"\"update\" command with explicit uri {path} failed. answering S_OK.");
                 PipeWriter.WriteToPipe(pipe, PipeWriter.ResultCodes.eFail, report);
@@ -275,7 +275,7 @@ namespace WhoCalls.Droid.BroadcastRecievers
             for (int i = 0; i < updateHistory.Count; i++)
             {
                 sb.Append(updateHistory[i].Date.ToShortDateString() + " ");
-                sb.Append(updateHistory[i].Date.ToLongDateString() + " ");
+                sb.Append(updateHistory[i].Date.ToLongTimeString() + " ");
 
                 switch ((int)updateHistory[i].EventType)
                 {

@@ -3,6 +3,8 @@ using Android.Graphics;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: ExportRenderer(typeof(Picker), typeof(WhoCalls.Droid.UI.ButtonPickerRendrer))]
+
 namespace WhoCalls.Droid.UI
 {
 	public class ButtonPickerRendrer : PickerRenderer

@@ -5,6 +5,8 @@ using Xamarin.Forms.Platform.Android;
 using Android.Graphics;
 using Android.Views;
 
+[assembly: ExportRenderer(typeof(WhoCalls.ExpandableEditor), typeof(WhoCalls.Droid.UI.ExpandableEditorRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     class ExpandableEditorRenderer : EditorRenderer

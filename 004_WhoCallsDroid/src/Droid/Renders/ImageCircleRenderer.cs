@@ -14,6 +14,8 @@ using Android.Support.V4.App;
 using Android.Media;
 using WhoCalls.PortableLogic;
 
+[assembly: ExportRenderer(typeof(WhoCalls.UITools.CircleImage), typeof(WhoCalls.Droid.UI.ImageCircleRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     [Preserve(AllMembers = true)]

@@ -3,6 +3,8 @@ using Xamarin.Forms.Platform.Android.AppCompat;
 
 using Xamarin.Forms;
 
+[assembly: ExportRenderer(typeof(WhoCalls.ExpandablePicker), typeof(WhoCalls.Droid.UI.ExpandablePickerRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     public class ExpandablePickerRenderer : PickerRenderer

@@ -15,6 +15,7 @@ namespace WhoCalls.PortableLogic.Statistics
     {
         public void SendEvent(string categoryName, string eventName, DictionaryEx<string, string> eventParams = null, StatRecievers recievers = StatRecievers.All)
         {
+            if (!_statCollectionAllowed) return;
             recievers = recievers & StatRecievers.All;
             string paramsStringForLog = PrepareEventParamsForGa(eventParams);
 
@@ -37,6 +38,7 @@ namespace WhoCalls.PortableLogic.Statistics
         }
         public void SendEvent(string eventName, DictionaryEx<string, string> eventParams = null, StatRecievers recievers = StatRecievers.All)
         {
+            if (!_statCollectionAllowed) return;
             recievers = recievers & StatRecievers.All;
             string paramsStringForLog = PrepareEventParamsForGa(eventParams);
 
@@ -77,6 +79,7 @@ namespace WhoCalls.PortableLogic.Statistics
 
         public void SendScreen(string screenName, StatRecievers recievers = StatRecievers.Firebase)
         {
+            if (!_statCollectionAllowed) return;
             if (recievers.HasFlag(StatRecievers.Firebase))
             {
                 AndroidFacade.LogAnalytics($"Sending screen to Firebase: {screenName}");

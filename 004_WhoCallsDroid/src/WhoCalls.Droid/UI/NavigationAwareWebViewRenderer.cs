@@ -8,6 +8,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using WebViewRenderer = Xamarin.Forms.Platform.Android.WebViewRenderer;
 
+[assembly: ExportRenderer(typeof(WhoCalls.NavigationAwareWebView), typeof(WhoCalls.Droid.UI.NavigationAwareWebViewRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     public class NavigationAwareWebViewRenderer : WebViewRenderer

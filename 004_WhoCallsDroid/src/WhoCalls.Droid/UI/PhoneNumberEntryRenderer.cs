@@ -13,6 +13,8 @@ using AndroidColor = Android.Graphics.Color;
 using PorterDuff = Android.Graphics.PorterDuff;
 using Color = Xamarin.Forms.Color;
 
+[assembly: ExportRenderer(typeof(WhoCalls.UITools.PhoneNumberEntry), typeof(WhoCalls.Droid.UI.PhoneNumberEntryRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     public class PhoneNumberEntryRenderer : EntryRenderer

@@ -5,6 +5,8 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 using FrameRenderer = Xamarin.Forms.Platform.Android.AppCompat.FrameRenderer;
 
+[assembly: ExportRenderer(typeof(WhoCalls.UITools.CustomRenderedViews.ShadowedFrame), typeof(WhoCalls.Droid.UI.ShadowedFrameRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     public class ShadowedFrameRenderer : FrameRenderer

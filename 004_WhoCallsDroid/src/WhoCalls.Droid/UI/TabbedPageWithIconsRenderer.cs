@@ -13,6 +13,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Application = Android.App.Application;
 
+[assembly: ExportRenderer(typeof(WhoCalls.UITools.TabbedPageWithIcons), typeof(WhoCalls.Droid.UI.TabbedPageWithIconsRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
     class TabbedPageWithIconsRenderer : VisualElementRenderer<TabbedPageWithIcons>, IOnTabClickListener

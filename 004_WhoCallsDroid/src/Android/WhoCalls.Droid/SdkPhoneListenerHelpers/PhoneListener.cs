@@ -71,7 +71,7 @@ namespace WhoCalls.Droid.SdkPhoneListenerHelpers
             if (uniqueCallsToShow.Values.Count > 0)
             {
                 Utils.BeginInvokeOnMainThread(()
-                   => TryShowPopup(true, new CallerInfoRequest(uniqueCallsToShow.Values.OrderBy(c => c.EndTime).ToImmutableArray())));
+                   => TryShowPopup(true, new CallerInfoRequest(uniqueCallsToShow.Values.OrderByDescending(c => c.EndTime).ToImmutableArray())));
             }
         }
 

@@ -3,6 +3,8 @@ using Android.Content;
 using WhoCalls.UITools;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(WhoCalls.UITools.CustomImageButton), typeof(WhoCalls.Droid.UI.ImageButtonRenderer))]
+
 namespace WhoCalls.Droid.UI
 {
 	public class ImageButtonRenderer : ImageRenderer

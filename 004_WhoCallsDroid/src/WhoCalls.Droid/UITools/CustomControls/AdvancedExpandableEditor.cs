@@ -21,6 +21,7 @@ namespace WhoCalls.UITools.Views
         {
             _editor = new ExpandableEditor();
             _editor.TextChanged += (s, e) => Text = e.NewTextValue;
+            _editor.SetBinding(IsEnabledProperty, new Binding(nameof(IsEnabled), source: this));
             Content = _editor;
         }
 

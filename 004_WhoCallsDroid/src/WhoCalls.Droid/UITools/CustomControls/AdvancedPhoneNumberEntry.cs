@@ -35,6 +35,7 @@ namespace WhoCalls.UITools.Views
         {
             _entry = new PhoneNumberEntry { Keyboard = Keyboard.Telephone };
             _entry.TextChanged += (s, e) => Text = e.NewTextValue;
+            _entry.SetBinding(IsEnabledProperty, new Binding(nameof(IsEnabled), source: this));
             _failReason = new Label { IsVisible = false, FontSize = 12, TextColor = Color.FromHex("#E2231A") };
             Content = new StackLayout { Spacing = 0, Children = { _entry, _failReason } };
         }

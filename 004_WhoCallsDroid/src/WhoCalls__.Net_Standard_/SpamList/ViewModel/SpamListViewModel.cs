@@ -60,6 +60,8 @@ namespace WhoCalls
             Spamers.CollectionChanged += OnCollectionChanged;
             _contactChangeListener.ContactChanged += OnContactChanged;
             _blackPoolChangeListener.Updated += OnBlackPoolChanged;
+            _blackPoolChangeListener.Added += OnBlackPoolChanged;
+            _blackPoolChangeListener.Removed += OnBlackPoolChanged;
         }
 
         public void OnDisappearing()
@@ -67,6 +69,8 @@ namespace WhoCalls
             Spamers.CollectionChanged -= OnCollectionChanged;
             _contactChangeListener.ContactChanged -= OnContactChanged;
             _blackPoolChangeListener.Updated -= OnBlackPoolChanged;
+            _blackPoolChangeListener.Added -= OnBlackPoolChanged;
+            _blackPoolChangeListener.Removed -= OnBlackPoolChanged;
         }
 
         void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)

@@ -273,6 +273,10 @@ namespace WhoCalls
 
             _contactDetailsPage.UpdateModel(viewModel);
 
+            if (CurrentPage == _contactDetailsPage)
+                return;
+            if (_navigationManager.NavigationStack.Contains(_contactDetailsPage))
+                _navigationManager.RemovePage(_contactDetailsPage);
             PerformNavigation(_contactDetailsPage);
         }
 
@@ -452,6 +456,7 @@ namespace WhoCalls
 
                 _navigationPage = newNavigationPage;
                 _navigationManager = newNavigationPage.Navigation;
+                _contactDetailsPage = null;
                 Application.Current.MainPage = (Page)newNavigationPage;
             }
             catch (Exception ex)

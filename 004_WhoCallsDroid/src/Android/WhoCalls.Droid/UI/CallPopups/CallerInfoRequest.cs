@@ -43,7 +43,7 @@ namespace WhoCalls.Droid.UI.CallPopups
             ViewModel.ContactChanged += OnDetectionStateChanged;
 
             LinearLayout loadingLayout = NotificationView.FindViewById<LinearLayout>(Resource.Id.loading_layout);
-            if (ViewModel.IsDetectionInProgress)
+            if (!ViewModel.IsDetectionInProgress)
             {
                 loadingLayout.Visibility = ViewStates.Gone;
             }
@@ -65,9 +65,10 @@ namespace WhoCalls.Droid.UI.CallPopups
         {
             Utils.AssertUiThread(nameof(HideView));
 
+            var isHidden = IsHidden;
             Task.Run(() =>
             {
-                if (!IsHidden)
+                if (!isHidden)
                 {
                     ((CallerInfoRequestViewModel)ViewModel).SendStatIfNeeded();
                 }
@@ -106,7 +107,7 @@ namespace WhoCalls.Droid.UI.CallPopups
                 RunOnMainThread(() =>
                 {
                     LinearLayout l = NotificationView.FindViewById<LinearLayout>(Resource.Id.loading_layout);
-                    l.Visibility = ViewStates.Visible;
+                    l.Visibility = ViewStates.Gone;
                 });
             }
         }

@@ -148,6 +148,9 @@ namespace WhoCalls.Droid.UI.CallPopups
             SetText(Resource.Id.CallerTitleText, viewModel.ContactTitle);
             SetText(Resource.Id.CallerDescriptionText, viewModel.ContactDescription);
             SetText(Resource.Id.CallerInitials, viewModel.HasPhoto ? null : viewModel.Initials);
+            var image = _notificationView.FindViewById<ImageView>(Resource.Id.CallerImage);
+            if (image != null)
+                ShowPhoto(image, viewModel.Photo);
 
             var categories = _notificationView.FindViewById<LinearLayout>(Resource.Id.CategoriesLayout);
             if (categories != null)
@@ -160,6 +163,12 @@ namespace WhoCalls.Droid.UI.CallPopups
             var moveHint = _notificationView.FindViewById(Resource.Id.MoveHintLayout);
             if (moveHint != null)
                 moveHint.Visibility = viewModel.IsMoveHintNeed ? ViewStates.Visible : ViewStates.Gone;
+        }
+
+        // The contact's photo, else the avatar that the initials lie on.
+        static async void ShowPhoto(ImageView image, Xamarin.Forms.ImageSource photo)
+        {
+            image.SetImageBitmap(photo == null ? null : await photo.GetBitmap());
         }
 
         void SetText(int id, string text)

@@ -7,33 +7,43 @@ using Xamarin.Forms;
 namespace WhoCalls
 {
     /// <summary>
-    /// The settings list: each row opens the screen of the SDK that sets it; UpdateState shows the current states.
+    /// The settings list: each row opens the screen of the SDK that sets it (the popup row asks first for the
+    /// permission to draw over other apps when it is missing); UpdateState shows the current states.
     /// </summary>
     public class SettingsView : ContentView
     {
+        readonly Label _popupState;
         readonly Label _notificationState;
         readonly Label _batteryState;
 
         public SettingsView()
         {
             var tools = DroidServiceProvider.Instance.PlatformTools;
+            var permissions = DroidServiceProvider.Instance.PlatformPermissions;
             var rows = new StackLayout { Spacing = 0 };
-            rows.Children.Add(Row(Localization.Settings_PopupSettings, tools.OpenPopupSettings));
+            rows.Children.Add(Row(Localization.Settings_PopupSettings, () =>
+            {
+                if (permissions.HasCanDrawOverlaysPermissions)
+                    tools.OpenPopupSettings();
+                else
+                    permissions.ManageCanDrawOverlaysPermissions(true);
+            }, _popupState = new Label { Text = Localization.Settings_PopupPermissionsNeeded }));
             rows.Children.Add(Row(Localization.SpamCallAction, tools.OpenSpamBlockingSettings));
             rows.Children.Add(Row(Localization.PermissionThroughSettingsPage_Permissions, tools.ShowPermissionsScreen));
             rows.Children.Add(Row(Localization.SettingsPage_NotificationAboutSpamerDetection, tools.ShowServiceNotificationPermissionScreen, _notificationState = new Label()));
-            rows.Children.Add(Row(Localization.SettingsPage_BatteryOptimizationsNeedsActions,
-                () => DroidServiceProvider.Instance.PlatformPermissions.RequestIgnoreBatteryOptimization(), _batteryState = new Label()));
+            rows.Children.Add(Row(null, () => permissions.RequestIgnoreBatteryOptimization(), _batteryState = new Label()));
             rows.Children.Add(Row(Localization.ShowEULA, tools.ShowEulaScreen));
             rows.Children.Add(Row(Localization.About, tools.ShowAboutScreen));
             Content = rows;
         }
 
         /// <summary>
-        /// Shows the states that change outside the app: the service notification and battery optimisation.
+        /// Shows the states that change outside the app: drawing over other apps, the service notification and
+        /// battery optimisation.
         /// </summary>
         public void UpdateState()
         {
+            _popupState.IsVisible = !DroidServiceProvider.Instance.PlatformPermissions.HasCanDrawOverlaysPermissions;
             _notificationState.Text = WhoCallsSettings.IsShowServiceNotification
                 ? Localization.SettingsPage_DisplayedNotificationStatus
                 : Localization.SettingsPage_NotDisplayedNotificationStatus;
@@ -45,7 +55,8 @@ namespace WhoCalls
         static View Row(string title, Action open, Label state = null)
         {
             var row = new StackLayout { Padding = new Thickness(16, 12) };
-            row.Children.Add(new Label { Text = title, Style = (Style)Application.Current.Resources["Subheader"] });
+            if (title != null)
+                row.Children.Add(new Label { Text = title, Style = (Style)Application.Current.Resources["Subheader"] });
             if (state != null)
             {
                 state.Style = (Style)Application.Current.Resources["Body_Secondary"];
