@@ -43,7 +43,7 @@ namespace WhoCalls.Tests
             using var host = StartOnCheckNumber();
 
             var screen = Check(host, "+12025550111");
-            Assert.Contains("alert: \"No information about +12025550111\"", screen);
+            Assert.Contains("alert: \"No information about +1 202-555-0111\"", screen);
 
             host.Execute("alert ADD TO SPAM LIST");
             screen = host.Execute("screen");
