@@ -20,22 +20,16 @@ namespace WhoCalls.Tests
     [Collection("host")]
     public class RendererTests
     {
-        // A run on a new data folder where the EULA was accepted (so statistics leave), with no sender left from another run.
+        // A run on a new data folder where the EULA was accepted (so statistics leave), as a new process.
         static Host Start()
         {
             var data = Directory.CreateTempSubdirectory().FullName;
             Directory.CreateDirectory(Path.Combine(data, "sdk"));
             File.WriteAllText(Path.Combine(data, "sdk", "state.json"), "{\"EulaAccepted\": true}");
-            typeof(WhoCallsStatSender).GetField("_sender", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            AppRuns.NewProcess();
             var host = new Host();
             host.Start(data);
             return host;
-        }
-
-        static string[] Sent(Host host)
-        {
-            var log = Path.Combine(host.DataDirectory, "sdk", "events.log");
-            return File.Exists(log) ? File.ReadAllLines(log).Where(l => l.Contains("\tAnalytics\t")).Select(l => l.Split('\t')[2]).ToArray() : new string[0];
         }
 
         static IEnumerable<XF.Element> Below(XF.Element e) => e.LogicalChildren.SelectMany(c => new[] { c }.Concat(Below(c)));
@@ -91,7 +85,7 @@ namespace WhoCalls.Tests
             Assert.Contains("tab 2 \"Spam list\" (current)", screen);
             Assert.Contains("SpamerList", screen);
             Assert.Equal(new[] { "#FF727272", "#FF727272", "#FFFFAA00", "#FF727272" }, Bar(host).Select(t => t.Colour));
-            Assert.Contains("Sending screen to Firebase: MySpam", Sent(host));
+            Assert.Contains("Sending screen to Firebase: MySpam", AppRuns.Sent(host));
         }
 
         [Fact]

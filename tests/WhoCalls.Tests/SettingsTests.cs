@@ -21,18 +21,6 @@ namespace WhoCalls.Tests
     {
         const string AnswerCalls = "android.permission.ANSWER_PHONE_CALLS";
 
-        // On a device each run of the app is a new process. The app keeps its statistics sender and the permission
-        // requests it counted in statics, and a request an earlier run left unanswered still waits (holding the
-        // requests' lock), so a test that is a new run ends that wait and starts without what earlier tests left.
-        static void NewProcess()
-        {
-            const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
-            global::WhoCalls.Forms.App.UserInterfaceOperationsCancellationTokenSource?.Cancel();
-            typeof(WhoCallsStatSender).GetField("_sender", Static).SetValue(null, null);
-            ((IDictionary)typeof(PermissionsManager).GetField("_requestDictionary", Static).GetValue(null)).Clear();
-            ((Lazy<List<string>>)typeof(PermissionsManager).GetField("_permanentlyDeniedPermissions", Static).GetValue(null)).Value.Clear();
-        }
-
         // A new run on a new data folder holding these files (relative path → text).
         static Host Start(params (string Path, string Text)[] files)
         {
@@ -42,17 +30,10 @@ namespace WhoCalls.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(data, path)));
                 File.WriteAllText(Path.Combine(data, path), text);
             }
-            NewProcess();
+            AppRuns.NewProcess();
             var host = new Host();
             host.Start(data);
             return host;
-        }
-
-        // What AndroidFacade.LogAnalytics recorded: the statistics that left.
-        static string[] Sent(Host host)
-        {
-            var log = Path.Combine(host.DataDirectory, "sdk", "events.log");
-            return File.Exists(log) ? File.ReadAllLines(log).Where(l => l.Contains("\tAnalytics\t")).Select(l => l.Split('\t')[2]).ToArray() : new string[0];
         }
 
         [Fact]
@@ -134,12 +115,12 @@ namespace WhoCalls.Tests
         {
             using var host = Start();
             host.Execute("tap Settings");
-            Assert.Empty(Sent(host));
+            Assert.Empty(AppRuns.Sent(host));
 
             host.OnMain(() => WhoCallsSettings.EulaAccepted = true);
             host.Execute("tap Calls");
             host.Execute("tap Settings");
-            Assert.Contains("Sending screen to Firebase: Settings", Sent(host));
+            Assert.Contains("Sending screen to Firebase: Settings", AppRuns.Sent(host));
         }
 
         [Fact]
@@ -155,7 +136,7 @@ namespace WhoCalls.Tests
                 AndroidFacade.Analytics.OnForegroundServiceStatusChanged(false);
             });
 
-            var sent = Sent(host);
+            var sent = AppRuns.Sent(host);
             Assert.Contains("Sending event to AppsFlyer: first_run_wizard_completed ", sent);
             Assert.DoesNotContain("Sending event to Firebase: first_run_wizard_completed ", sent);
             Assert.Contains("Sending event to Firebase: Permissions_NoPhonePermission ", sent);

@@ -46,13 +46,14 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	public class EntryRenderer : ViewRenderer<Entry, EditText>
+	// What the entry and the editor renderers share: an EditText whose text follows the element's.
+	public abstract class InputViewRenderer<TElement> : ViewRenderer<TElement, EditText> where TElement : InputView
 	{
-		public EntryRenderer(Context context) : base(context) { }
+		protected InputViewRenderer(Context context) : base(context) { }
 
 		protected override EditText CreateNativeControl() => InputText.Create(Context, () => Element);
 
-		protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
+		protected override void OnElementChanged(ElementChangedEventArgs<TElement> e)
 		{
 			base.OnElementChanged(e);
 			if (e.NewElement == null) return;
@@ -67,25 +68,14 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	public class EditorRenderer : ViewRenderer<Editor, EditText>
+	public class EntryRenderer : InputViewRenderer<Entry>
+	{
+		public EntryRenderer(Context context) : base(context) { }
+	}
+
+	public class EditorRenderer : InputViewRenderer<Editor>
 	{
 		public EditorRenderer(Context context) : base(context) { }
-
-		protected override EditText CreateNativeControl() => InputText.Create(Context, () => Element);
-
-		protected override void OnElementChanged(ElementChangedEventArgs<Editor> e)
-		{
-			base.OnElementChanged(e);
-			if (e.NewElement == null) return;
-			if (Control == null) SetNativeControl(CreateNativeControl());
-			InputText.Update(Control, e.NewElement);
-		}
-
-		protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
-		{
-			base.OnElementPropertyChanged(sender, e);
-			InputText.Update(Control, Element, e.PropertyName);
-		}
 	}
 
 	public class LabelRenderer : ViewRenderer<Label, TextView>
