@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
+using System.Threading;
 
 namespace Xamarin.Forms
 {
@@ -84,6 +85,7 @@ namespace Xamarin.Forms
 		public static readonly BindableProperty SeparatorVisibilityProperty = BindableProperty.Create(nameof(SeparatorVisibility), typeof(SeparatorVisibility), typeof(ListView), SeparatorVisibility.Default);
 
 		readonly List<Cell> _cells = new List<Cell>();
+		int _changesOnTheirWay;
 
 		public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
 		public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
@@ -118,7 +120,19 @@ namespace Xamarin.Forms
 			RebuildCells();
 		}
 
+		// As Xamarin.Forms does, a change made off the main thread is taken over to it; the changes are applied there in
+		// the order they were made (a change on the main thread waits for those still on their way).
 		void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+		{
+			if (global::Android.OS.Looper.MainLooper?.IsCurrentThread != false && _changesOnTheirWay == 0) ApplyChange(e);
+			else
+			{
+				Interlocked.Increment(ref _changesOnTheirWay);
+				Device.BeginInvokeOnMainThread(() => { Interlocked.Decrement(ref _changesOnTheirWay); ApplyChange(e); });
+			}
+		}
+
+		void ApplyChange(NotifyCollectionChangedEventArgs e)
 		{
 			switch (e.Action)
 			{

@@ -35,6 +35,7 @@ namespace WhoCalls.Tests
         public void AddNumber_WithCommentAndTwoCategories_IsInTheListAndTheSdk()
         {
             using var host = StartOnSpamList();
+            Assert.Contains("Label \"" + Loc.SpamList_AddSpamerInvitation + "\"", host.Execute("screen"));
             host.Execute("tap SpamListAddBtnId");
             host.Execute("type PhoneNumberEntry +12025550199");
             host.Execute("type ExpandableEditor Calls at night");
@@ -49,6 +50,7 @@ namespace WhoCalls.Tests
             host.Execute("tap SpamerPageToolbarId");
 
             var screen = host.Execute("screen");
+            Assert.Contains("StackLayout #_emptyListDescription [hidden]", screen);
             Assert.Contains("ListView #spamList (1 rows)", screen);
             Assert.Contains("Label \"+1 202-555-0199\"", screen);
             Assert.Contains("MultiLineLabel \"Calls at night\"", screen);
@@ -98,9 +100,12 @@ namespace WhoCalls.Tests
 
             host.Execute("tap DELETE FROM SPAM LIST");
             Assert.Contains("alert: \"Delete from spam list\" \"Delete this number from your spam list?\"", host.Execute("screen"));
-            host.Execute("alert Delete");
+            var deleted = host.Execute("alert Delete");
 
-            Assert.Contains("ListView #spamList (0 rows)", host.Execute("screen"));
+            var screen = host.Execute("screen");
+            Assert.Contains("ListView #spamList (0 rows)", screen);
+            Assert.DoesNotContain("crash:", deleted + screen);
+            Assert.Contains("Label \"" + Loc.SpamListDescriptionTitle + "\"", screen);
             Assert.Equal("InWhiteList", (string)Records(host, "user-info.json")[0]["state"]);
         }
 
