@@ -115,12 +115,15 @@ namespace WhoCalls.Tests
         {
             using var host = Start();
             host.Execute("tap Settings");
+            host.Execute("tap Calls");
             Assert.Empty(AppRuns.Sent(host));
 
             host.OnMain(() => WhoCallsSettings.EulaAccepted = true);
-            host.Execute("tap Calls");
             host.Execute("tap Settings");
-            Assert.Contains("Sending screen to Firebase: Settings", AppRuns.Sent(host));
+            host.Execute("tap Calls");
+            var sent = AppRuns.Sent(host);
+            Assert.Contains("Sending screen to Firebase: Settings", sent);
+            Assert.Contains("Sending screen to Firebase: CallLog", sent);
         }
 
         [Fact]

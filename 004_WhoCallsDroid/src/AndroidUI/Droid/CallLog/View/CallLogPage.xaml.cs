@@ -41,6 +41,7 @@ namespace WhoCalls.CallLog.View
         public void OnTabNavigated()
         {
             _viewModel.UpdatePermissions();
+            WhoCallsStatSender.OnCallLogScreen();
         }
 
         public void OnTabLeft()
