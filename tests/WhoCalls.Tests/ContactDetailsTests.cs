@@ -164,6 +164,16 @@ namespace WhoCalls.Tests
             host.Execute("start ContactInfo=" + Unknown);
             var screen = ScreenWith(host, "+1 202-555-0177\"");
             Assert.Contains("(stack of 2)", screen);
+            var loaded = new ManualResetEventSlim();
+            host.OnMain(() => CallLogWorker.Instance.CallLogLoaded += (s, e) => loaded.Set());
+            host.OnMain(() =>
+            {
+                var changer = DroidServiceProvider.Instance.ContactManager.GetContact(Courier).UserProvidedInfo.Change();
+                changer.SetBlackOrWhiteState(BlackWhiteState.InBlackList, true);
+                changer.SaveAsync();
+            });
+            Assert.True(loaded.Wait(5000));
+            Assert.Contains("ContactDetails #_thisView \"+1 202-555-0177\"", host.Execute("screen"));  // not the page shown before
             host.Execute("tap Search the web");
             Assert.Contains("android.intent.action.WEB_SEARCH {query=+1 202-555-0177}", host.StartedIntents);
             host.Execute("back");

@@ -47,12 +47,17 @@ namespace WhoCalls.CallLog.Workers
         }
 
         /// <summary>
-        /// Sets who gets the rebuilt contact details when the contact with this number changes.
+        /// Sets who gets the rebuilt contact details when the contact with this number changes (and no longer those of
+        /// the number it was set for before).
         /// </summary>
         public void SetResponseMethods(string e164Number, Action<ContactDetailsViewModelChangedResponce> onContactDetailsChanged)
         {
             lock (_responseMethods)
+            {
+                foreach (var earlier in _responseMethods.Where(p => p.Value == onContactDetailsChanged).Select(p => p.Key).ToList())
+                    _responseMethods.Remove(earlier);
                 _responseMethods[e164Number] = onContactDetailsChanged;
+            }
         }
 
         protected override void OnMessage(CallLogWorkerRequest message)
