@@ -29,13 +29,14 @@ namespace WhoCalls.Droid.SdkContactHelpers
                 const int secondsToWaitTimeout = 5;
                 const int wakeUpIntervalMs = 100;
                 int count = 0;
-                var cloudInfo = contact.GetCloudInfo(requestCase).Result.JavaCast<ICloudInfo>();
+                var cloudInfo = contact.GetCloudInfo(requestCase).Result?.JavaCast<ICloudInfo>();
 
-                while (cloudInfo.Status == CloudInfoStatus.NotLoaded
+                while (cloudInfo == null || cloudInfo.Status == CloudInfoStatus.NotLoaded
                        || contact.PhoneBookInfo.Status == PhoneBookInfoStatus.NotLoaded)
                 {
                     Thread.Sleep(wakeUpIntervalMs);
                     contact = DroidServiceProvider.Instance.ContactManager.GetContact(_phoneNumber);
+                    cloudInfo = contact.GetCloudInfo(requestCase).Result?.JavaCast<ICloudInfo>();
                     count++;
                     if (count >= secondsToWaitTimeout * (1000 / wakeUpIntervalMs))
                     {

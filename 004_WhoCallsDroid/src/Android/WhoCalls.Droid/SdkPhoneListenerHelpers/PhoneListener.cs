@@ -121,7 +121,7 @@ namespace WhoCalls.Droid.SdkPhoneListenerHelpers
             var cloudInfo = contact.GetCloudInfo(requestCase);
 
             var cloudInfoObject = cloudInfo.Result.JavaCast<ICloudInfo>();
-            if (cloudInfoObject.Status.IsLoaded)
+            if (cloudInfoObject?.Status.IsLoaded == true)
             {
                 WhoCallsStatSender.UnknownNumberRecognized();
             }
@@ -136,7 +136,7 @@ namespace WhoCalls.Droid.SdkPhoneListenerHelpers
             }
 
             // Задача 36250
-            if (cloudInfoObject.Status == CloudInfoStatus.Error)
+            if (cloudInfoObject?.Status == CloudInfoStatus.Error)
             {
                 WhoCallsStatSender.CYTAZOServiceGetInfoFromCallErrorsEvent(cloudInfo.ErrorCode);
             }

@@ -171,8 +171,8 @@ namespace WhoCalls
 
                 if (contact.PhoneBookInfo.Status == PhoneBookInfoStatus.NoData && !contact.UserProvidedInfo.HasInfo)
                 {
-                    var cytazoStatus = cytazoInfoQueryResult.Result.JavaCast<ICloudInfo>().Status;
-                    if (cytazoStatus == CloudInfoStatus.Error || cytazoStatus == CloudInfoStatus.NotLoaded)
+                    var cytazoStatus = cytazoInfoQueryResult.Result.JavaCast<ICloudInfo>()?.Status;
+                    if (cytazoStatus == null || cytazoStatus == CloudInfoStatus.Error || cytazoStatus == CloudInfoStatus.NotLoaded)
                     {
                         await ViewLauncher.Instance.DisplayAlertAsync(Localization.CytazoDetectFaliureHeader, Localization.CytazoDetectFailure, Localization.Close);
 
