@@ -69,7 +69,7 @@ namespace WhoCalls.Droid.SdkContactHelpers
                         continue;
                     }
 
-                    spammers.Add(new SpammerInfo(guid, phoneNumberToken.ToObject<string>(), token.Value<string>("Comment"), token.Value<JArray>("Categories").ToObject<List<int>>()));
+                    spammers.Add(new SpammerInfo(guid, phoneNumberToken.ToObject<string>(), token.Value<string>("Comment"), token.Value<JArray>("Categories")?.ToObject<List<int>>()));
                 }
             }
             return spammers;
@@ -98,7 +98,7 @@ namespace WhoCalls.Droid.SdkContactHelpers
                         continue;
                     }
 
-                    spammers.Add(new SpammerInfo(guid, phoneNumberToken.ToObject<string>(), token.Value<string>("Comment"), token.Value<JArray>("Categories").ToObject<List<int>>()));
+                    spammers.Add(new SpammerInfo(guid, phoneNumberToken.ToObject<string>(), token.Value<string>("Comment"), token.Value<JArray>("Categories")?.ToObject<List<int>>()));
 
                 }
             }
