@@ -21,7 +21,7 @@ namespace WhoCalls.Droid
 
             try
             {
-                OpenUrl(uri);
+                StartViewIntent(uri);
             }
             catch (Exception e)
             {
@@ -35,14 +35,20 @@ namespace WhoCalls.Droid
         {
             try
             {
-                var intent = new Intent(Intent.ActionView);
-                intent.SetData(Android.Net.Uri.Parse(url));
-                intent.AddFlags(ActivityFlags.NewTask);
-                Android.App.Application.Context.StartActivity(intent);
+                StartViewIntent(url);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Log.Message(e.ToString(), Severity.Debug);
             }
+        }
+
+        private void StartViewIntent(string url)
+        {
+            var intent = new Intent(Intent.ActionView);
+            intent.SetData(Android.Net.Uri.Parse(url));
+            intent.AddFlags(ActivityFlags.NewTask);
+            Android.App.Application.Context.StartActivity(intent);
         }
 
         public void SearchInWeb(string keyword)
