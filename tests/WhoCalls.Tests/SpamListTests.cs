@@ -81,6 +81,28 @@ namespace WhoCalls.Tests
         }
 
         [Fact]
+        public void EditRange_SavesOverItsOldSelf_ButOverlappingAnotherIsRefusedAndKeepsIt()
+        {
+            using var host = StartOnSpamList(blackPool: RangeA.Replace("}]", "},{\"from\":12025550200,\"to\":12025550250,\"comment\":\"Range B\",\"userData\":\"[]\"}]"));
+            host.Execute("pick spamList 1");
+            host.Execute("tap SpamerPageToolbarId");
+            host.Execute("type \"Last number\" +12025550160");
+            host.Execute("tap SpamerPageToolbarId");
+            Assert.Contains("MultiLineLabel \"From:+1 202-555-0100\\nTo:+1 202-555-0160\"", host.Execute("screen"));
+
+            host.Execute("pick spamList 0");
+            host.Execute("tap SpamerPageToolbarId");
+            host.Execute("type \"Last number\" +12025550220");
+            host.Execute("tap SpamerPageToolbarId");
+
+            Assert.Contains("alert: \"Range already in spam list\"", host.Execute("screen"));
+            host.Execute("alert OK");
+            var pool = Records(host, "black-pool.json");
+            Assert.Equal(2, pool.Count);
+            Assert.Contains(pool, range => (long)range["to"] == 12025550160);
+        }
+
+        [Fact]
         public void AddWithEmptyNumber_ShowsTheValidationAlert()
         {
             using var host = StartOnSpamList();

@@ -369,18 +369,21 @@ namespace WhoCalls
             }
             else if(_dataType.Type == ModelType.Pool) // when pool type is selected, perform special checkings
             {
-                if (_mode == EditingMode.Edit)
-                {
-                    RemovePreviousSpamerPoolFromSpamPool();
-                }
-                
                 IEnumerable<IBlackPoolRange> poolEntries = 
-                    DroidServiceProvider.Instance.BlackPoolManager.GetIntersectedEntries(_phoneNumber, _phoneNumberTo);
+                    DroidServiceProvider.Instance.BlackPoolManager.GetIntersectedEntries(_phoneNumber, _phoneNumberTo)
+                        .Where(e => _mode != EditingMode.Edit
+                                    || "+" + e.LongPhoneNumberFrom != _unmodifiedPhoneNumber
+                                    || "+" + e.LongPhoneNumberTo != _unmodifiedPhoneNumberTo);
                 
                 if (poolEntries.Any())
                 {
                     await NotifyAboutIntersections();
                     return;
+                }
+
+                if (_mode == EditingMode.Edit)
+                {
+                    RemovePreviousSpamerPoolFromSpamPool();
                 }
             }
 
