@@ -22,6 +22,7 @@ namespace WhoCalls
 
         private const int CallLogLoadPackSize = 50;
         private ObservableCollection<Droid.ContactDetails.ViewModel.ContactCallLogItemViewModel> _callLog = new ObservableCollection<Droid.ContactDetails.ViewModel.ContactCallLogItemViewModel>();
+        private readonly System.Collections.Generic.List<ContactCallLogItemViewModel> _callLogPack = new System.Collections.Generic.List<ContactCallLogItemViewModel>();
 
         public bool IsCallLogLoading
         {
@@ -58,6 +59,9 @@ namespace WhoCalls
                     }
                     hasItems = LoadCallLogPack(iterator, CallLogLoadPackSize);
                 });
+                foreach (var item in _callLogPack)
+                    _callLog.Add(item);
+                _callLogPack.Clear();
                 if (_callLog.Count > 0)
                     State = ContactDetailsCallLogState.Ready;
             }
@@ -70,7 +74,7 @@ namespace WhoCalls
         {
             bool result = true;
             for (var i = 0; result && i < packSize; result = iterator.MoveNext(), i++)
-                _callLog.Add(new ContactCallLogItemViewModel(iterator.Current));
+                _callLogPack.Add(new ContactCallLogItemViewModel(iterator.Current));
             return result;
         }
 
