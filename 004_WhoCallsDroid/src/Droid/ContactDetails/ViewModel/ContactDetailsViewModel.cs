@@ -394,7 +394,7 @@ namespace WhoCalls
             IUserProvidedInfo userProvidedInfo,
             ICloudInfo cloudInfo)
         {
-            if (!cloudInfo.Status.IsLoaded ||
+            if (cloudInfo?.Status.IsLoaded != true ||
                 userProvidedInfo.BlackWhiteState == BlackWhiteState.InWhiteList)
                 return;
             foreach (var e in CytazoCategoriesHelper.getCytazoCategoresList(cloudInfo))
