@@ -28,7 +28,7 @@ namespace WhoCalls.Droid.UI
             {
                 var customEditor = e.NewElement as ExpandableEditor;
 
-                if (customEditor.Text == "")
+                if (string.IsNullOrEmpty(customEditor.Text))
                 {
                     Control.Hint = customEditor.Placeholder;
                 }
@@ -52,7 +52,7 @@ namespace WhoCalls.Droid.UI
 
             if (e.PropertyName == ExpandableEditor.PlaceholderProperty.PropertyName && !this.HasFocus)
             {
-                if (element.Text == "")
+                if (string.IsNullOrEmpty(element.Text))
                 {
                     Control.Hint = element.Placeholder;
                 }
