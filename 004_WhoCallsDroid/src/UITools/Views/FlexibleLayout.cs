@@ -36,8 +36,7 @@ namespace WhoCalls.UITools
             rowCount = 1;
 
             // for now this will not adjust for horizontal padding and spacing
-            double xPos = x, yPos = y;
-            var isFirstRow = true;
+            double xPos = x, yPos = y, rowHeight = 0;
             foreach (var child in visibleViews)
             {
                 var sizeRequest = child.Measure(double.PositiveInfinity, double.PositiveInfinity);
@@ -56,9 +55,9 @@ namespace WhoCalls.UITools
                     }
                     else
                     {
-                        yPos += requestedHeight;
+                        yPos += rowHeight;
                         rowCount++;
-                        loHeight += requestedHeight;
+                        rowHeight = 0;
                         xPos = x;
 
                         // don't let it go past the width
@@ -73,10 +72,10 @@ namespace WhoCalls.UITools
 
                 xPos += requestedWidth;
 
-                if (isFirstRow == true)
+                if (requestedHeight > rowHeight)
                 {
-                    loHeight += requestedHeight;
-                    isFirstRow = false;
+                    loHeight += requestedHeight - rowHeight;
+                    rowHeight = requestedHeight;
                 }
             }
         }
