@@ -44,7 +44,7 @@ namespace WhoCalls.Droid.UI.CallPopups
         public bool IsCytazoError()
         {
             var cachedCloudInfo = this._contact.GetCloudInfo(CloudInfoRequestCase.IncomingCall).Result.JavaCast<ICloudInfo>();
-            return cachedCloudInfo.Status == CloudInfoStatus.Error;
+            return cachedCloudInfo != null && cachedCloudInfo.Status == CloudInfoStatus.Error;
         }
 
         public bool IsCallMissed => this._callType == CallType.Missed || this._callType == CallType.Rejected;

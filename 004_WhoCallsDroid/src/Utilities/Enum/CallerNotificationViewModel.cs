@@ -34,7 +34,7 @@ namespace WhoCalls.Droid.UI.CallPopups
 
         private bool IsConnected => AndroidFacade.NetworkStateManager.NetworkState != NetworkStateManagerState.Disconnected;
 
-        public bool IsDetectionInProgress => !this._contact.IsPrivateNumber && this._contactCloudInfo.Status == CloudInfoStatus.NotLoaded && this.IsConnected;
+        public bool IsDetectionInProgress => !this._contact.IsPrivateNumber && this._contactCloudInfo?.Status == CloudInfoStatus.NotLoaded && this.IsConnected;
 
         public string ContactTitle
         {
@@ -78,7 +78,7 @@ namespace WhoCalls.Droid.UI.CallPopups
                     return this.PhoneNumber;
                 }
 
-                if (this._contactCloudInfo.Status.IsLoaded && !string.IsNullOrEmpty(this._contactCloudInfo.Name))
+                if (this._contactCloudInfo?.Status.IsLoaded == true && !string.IsNullOrEmpty(this._contactCloudInfo.Name))
                 {
                     return this._contactCloudInfo.Name;
                 }
@@ -101,7 +101,7 @@ namespace WhoCalls.Droid.UI.CallPopups
                     return Localization.CallPopup_BeCarefull;
                 }
 
-                if (this._contactCloudInfo.Status.IsLoaded && !string.IsNullOrEmpty(this._contactCloudInfo.Name))
+                if (this._contactCloudInfo?.Status.IsLoaded == true && !string.IsNullOrEmpty(this._contactCloudInfo.Name))
                 {
                     ICollection<IBlackPoolRange> userBlackRanges = DroidServiceProvider.Instance.BlackPoolManager.GetIntersectedEntries(_contact.E164PhoneNumber);
                     if (!string.IsNullOrEmpty(this._userProvidedInfo.Name))
@@ -120,7 +120,7 @@ namespace WhoCalls.Droid.UI.CallPopups
                     }
                 }
 
-                CloudInfoStatus status = this._contactCloudInfo.Status;
+                CloudInfoStatus status = this._contactCloudInfo?.Status;
                 if ((status == CloudInfoStatus.Error || status == CloudInfoStatus.NotLoaded)
                     && !AndroidFacade.IsPremium
                     && this._contact.PhoneBookInfo.Status != PhoneBookInfoStatus.Loaded
@@ -160,7 +160,7 @@ namespace WhoCalls.Droid.UI.CallPopups
             {
                 this._totalCategoriesCount = 0;
                 List<string> displayStrings = new List<string>();
-                bool existCategories = this._contactCloudInfo.Status.IsLoaded || this._contactCloudInfo.Status == CloudInfoStatus.NoData;
+                bool existCategories = this._contactCloudInfo?.Status.IsLoaded == true || this._contactCloudInfo?.Status == CloudInfoStatus.NoData;
                 if (this._contact.IsSpam())
                 {
                     string spamDescription = this._userProvidedInfo.IsLocallyBlack ? Localization.CallPopup_SpamFromMySpamList : Localization.CallPopup_SpamComplaints;
@@ -225,7 +225,7 @@ namespace WhoCalls.Droid.UI.CallPopups
                 }
 
                 string[] cloudInfoCategirues = null;
-                var task = CloudInfoCategoriesManager.GetCategoriesNamesTask(this._contactCloudInfo);
+                var task = this._contactCloudInfo == null ? System.Threading.Tasks.Task.FromResult<string[]>(null) : CloudInfoCategoriesManager.GetCategoriesNamesTask(this._contactCloudInfo);
                 task.Wait();
                 cloudInfoCategirues = task.Result;
                 if (this._contactCloudInfo != null && cloudInfoCategirues != null && !isFromWhiteList)
@@ -260,7 +260,7 @@ namespace WhoCalls.Droid.UI.CallPopups
                     displayStrings.Add(phoneBookName);
                 }
 
-                CloudInfoStatus status = this._contactCloudInfo.Status;
+                CloudInfoStatus status = this._contactCloudInfo?.Status;
                 bool statusHasError = status == CloudInfoStatus.Error || status == CloudInfoStatus.NotLoaded;
                 if (!displayStrings.Any()
                     & statusHasError
