@@ -116,7 +116,7 @@ namespace WhoCalls.Droid.UI
                 MeasureSpec.MakeMeasureSpec(_bottomBar.ItemContainer.MeasuredHeight, MeasureSpecMode.Exactly));
 
             int tabsHeight = _bottomBar.ItemContainer.MeasuredHeight;
-            _bottomBar.Layout(0, bottom - tabsHeight, width, bottom);
+            _bottomBar.Layout(0, height - tabsHeight, width, height);
 
             float density = Resources.System.DisplayMetrics.Density;
             double pageWidth = width / density;
