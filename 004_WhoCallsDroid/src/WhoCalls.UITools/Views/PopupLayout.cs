@@ -58,7 +58,8 @@ namespace WhoCalls.UITools
                 this.Children.Remove(_content.Content);
 
             _content.Content = Content;
-            AddContent();
+            if (_content.Content != null)
+                AddContent();
         }
         private void AddContent()
         {
