@@ -69,6 +69,7 @@ namespace WhoCalls
             {
                 _searchPossible = value;
                 NotifyPropertyChanged("SearchPossible");
+                (Search as Command)?.ChangeCanExecute();
 
             }
         }
@@ -84,6 +85,7 @@ namespace WhoCalls
                 _searchInProgress = value;
                 NotifyPropertyChanged("SearchInProgress");
                 NotifyPropertyChanged("SearchPossible");
+                (Search as Command)?.ChangeCanExecute();
             }
         }
 
