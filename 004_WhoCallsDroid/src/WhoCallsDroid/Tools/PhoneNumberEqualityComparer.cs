@@ -11,7 +11,7 @@ namespace WhoCalls.PortableLogic.Tools
 
         public override int GetHashCode(string obj)
         {
-            return obj.GetHashCode();
+            return 0;
         }
 
     }
