@@ -35,6 +35,10 @@ namespace WhoCalls.PortableLogic.Tools
                 await _implementation;
                 _onCompleted?.Invoke();
             }
+            else
+            {
+                await _implementation;
+            }
         }
 
         public void RunSynchronously()
@@ -82,6 +86,10 @@ namespace WhoCalls.PortableLogic.Tools
                 _implementation.Start();
                 _taskResult = await _implementation;
                 _onCompleted?.Invoke();
+            }
+            else
+            {
+                return await _implementation;
             }
             return _taskResult;
         }
