@@ -224,6 +224,9 @@ namespace WhoCalls.Tests
             Assert.Contains("Label \"Range A\"", host.Execute("screen"));
             host.OnMain(() => DroidServiceProvider.Instance.BlackPoolManager.Remove("+12025550100", "+12025550150"));
             Assert.DoesNotContain("Range A", host.Execute("screen"));
+
+            host.Execute("tap SpamListAddBtnId");
+            Assert.Contains("SpamerPage", host.Execute("screen"));
         }
     }
 }

@@ -120,9 +120,11 @@ namespace WhoCalls
 
         void ShowSpamerPage(IContact spammer)
         {
-            _showSpamerPageInProgress = true;
             if (!spammer.IsPrivateNumber)
+            {
+                _showSpamerPageInProgress = true;
                 ViewLauncher.Instance.ShowSpamerPage(spammer);
+            }
         }
 
         void OnContactChanged(object sender, string number)
@@ -144,31 +146,37 @@ namespace WhoCalls
         [MethodImpl(MethodImplOptions.Synchronized)]
         void UpdateSpammers()
         {
-            foreach (var toRemove in Spamers.Where((item) => item.Model is IContact).ToList())
-            {
-                Spamers.Remove(toRemove);
-            }
-
             var spammers = DroidServiceProvider.Instance.BlackListManager.GetAll();
-            for (int i = spammers.Length - 1; i >= 0; --i)
+            Device.BeginInvokeOnMainThread(() =>
             {
-                Spamers.Add(new SpammerItemViewModel(spammers[i]));
-            }
+                foreach (var toRemove in Spamers.Where((item) => item.Model is IContact).ToList())
+                {
+                    Spamers.Remove(toRemove);
+                }
+
+                for (int i = spammers.Length - 1; i >= 0; --i)
+                {
+                    Spamers.Add(new SpammerItemViewModel(spammers[i]));
+                }
+            });
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         void UpdateSpammerPools()
         {
-            foreach (var toRemove in Spamers.Where((item) => item.Model is IBlackPoolRange).ToList())
-            {
-                Spamers.Remove(toRemove);
-            }
-
             var spammerPools = DroidServiceProvider.Instance.BlackPoolManager.GetBlackPoolRanges();
-            for (int i = spammerPools.Length - 1; i >= 0; --i)
+            Device.BeginInvokeOnMainThread(() =>
             {
-                Spamers.Add(new SpammerItemViewModel(spammerPools[i]));
-            }
+                foreach (var toRemove in Spamers.Where((item) => item.Model is IBlackPoolRange).ToList())
+                {
+                    Spamers.Remove(toRemove);
+                }
+
+                for (int i = spammerPools.Length - 1; i >= 0; --i)
+                {
+                    Spamers.Add(new SpammerItemViewModel(spammerPools[i]));
+                }
+            });
         }
 
         protected virtual void Dispose(bool disposing)
