@@ -82,18 +82,18 @@ namespace WhoCalls.Workers
                 if (millisecondsDelay <= 0)
                 {
                     source.Cancel();
+                    source.Dispose();
                 }
                 else
                 {
                     source.CancelAfter(millisecondsDelay);
                 }
                 
-                source.Dispose();
-
                 if (waitForCompletion)
                 {
                     _task.Wait();
                     _messagesQueue.Dispose();
+                    source.Dispose();
                 }
             }
 
