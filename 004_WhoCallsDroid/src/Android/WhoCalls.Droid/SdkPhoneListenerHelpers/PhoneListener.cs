@@ -130,12 +130,11 @@ namespace WhoCalls.Droid.SdkPhoneListenerHelpers
 
             if (ranges.Any())
             {
-                // Задача 33912. Отправляем статистику о входящем сообщении
+                // Отправляем статистику о входящем сообщении
                 // из черного пула
                 WhoCallsStatSender.CallNumberInBlackIntervalEvent();
             }
 
-            // Задача 36250
             if (cloudInfoObject?.Status == CloudInfoStatus.Error)
             {
                 WhoCallsStatSender.CYTAZOServiceGetInfoFromCallErrorsEvent(cloudInfo.ErrorCode);
