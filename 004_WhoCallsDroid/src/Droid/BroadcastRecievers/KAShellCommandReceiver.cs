@@ -107,8 +107,8 @@ namespace WhoCalls.Droid.BroadcastRecievers
                 }
                 else if (arg == LicenceKeyDelete)
                 {
-                    int validatePassed = AndroidFacade.DeleteLicenseForKashell(); 
-                    PipeWriter.WriteToPipe(pipe, validatePassed);
+                    int deleteResult = AndroidFacade.DeleteLicenseForKashell(); 
+                    PipeWriter.WriteToPipe(pipe, deleteResult);
                 }
 
                 return;

@@ -6,7 +6,7 @@ using MobileSdk.WhoCalls;
 using WhoCalls.Collections.Generic;
 using WhoCalls.Droid;
 using AnalyticsFirebase = Firebase.Analytics.FirebaseAnalytics;
-using DiagnosticsAnalytics = Microsoft.AppCenter.Analytics.Analytics;
+using AppCenterAnalytics = Microsoft.AppCenter.Analytics.Analytics;
 using Microsoft.AppCenter.Crashes;
 
 namespace WhoCalls.PortableLogic.Statistics
@@ -33,7 +33,7 @@ namespace WhoCalls.PortableLogic.Statistics
             if (recievers.HasFlag(StatRecievers.MicrosoftAppCenter))
             {
                 AndroidFacade.LogAnalytics($"Sending event to MicrosoftAppCenter: {categoryName + "_" + eventName} {paramsStringForLog}");
-                DiagnosticsAnalytics.TrackEvent(categoryName + "_" + eventName, eventParams);
+                AppCenterAnalytics.TrackEvent(categoryName + "_" + eventName, eventParams);
             }
         }
         public void SendEvent(string eventName, DictionaryEx<string, string> eventParams = null, StatRecievers recievers = StatRecievers.All)
@@ -56,7 +56,7 @@ namespace WhoCalls.PortableLogic.Statistics
             if (recievers.HasFlag(StatRecievers.MicrosoftAppCenter))
             {
                 AndroidFacade.LogAnalytics($"Sending event to MicrosoftAppCenter: {eventName} {paramsStringForLog}");
-                DiagnosticsAnalytics.TrackEvent(eventName, eventParams);
+                AppCenterAnalytics.TrackEvent(eventName, eventParams);
             }
         }
 
@@ -91,7 +91,7 @@ namespace WhoCalls.PortableLogic.Statistics
         internal void AllowStat()
         {
             _statCollectionAllowed = true;
-            DiagnosticsAnalytics.SetEnabledAsync(true);
+            AppCenterAnalytics.SetEnabledAsync(true);
             AppsFlyer.AllowStatistics();
         }
 

@@ -31,7 +31,7 @@ namespace WhoCalls.Droid.UI
             {
                 Control.AfterTextChanged -= AfterTextChanged;
                 PhoneNumberEntry phoneNumberEntry = (PhoneNumberEntry)e.OldElement;
-                phoneNumberEntry.CloseButtonWidthChanged -= RecalcLeftPadding;
+                phoneNumberEntry.CloseButtonWidthChanged -= RecalcRightPadding;
                 phoneNumberEntry.UnderlineColorChanged -= ChangeUnderlineColor;
             }
 
@@ -39,7 +39,7 @@ namespace WhoCalls.Droid.UI
             {
                 Control.AfterTextChanged += AfterTextChanged;
                 PhoneNumberEntry phoneNumberEntry = (PhoneNumberEntry)e.NewElement;
-                phoneNumberEntry.CloseButtonWidthChanged += RecalcLeftPadding;
+                phoneNumberEntry.CloseButtonWidthChanged += RecalcRightPadding;
                 phoneNumberEntry.UnderlineColorChanged += ChangeUnderlineColor;
                 // Remove OR add underline
                 if (!phoneNumberEntry.IsEnabled)
@@ -87,7 +87,7 @@ namespace WhoCalls.Droid.UI
             Control?.Background.SetColorFilter(underlineColor.ToAndroid(), PorterDuff.Mode.SrcIn);
         }
 
-        private void RecalcLeftPadding(double oldValue, double newValue)
+        private void RecalcRightPadding(double oldValue, double newValue)
         {
             Control.SetPadding(Control.PaddingLeft, Control.PaddingTop, Control.PaddingRight + (int)(newValue - oldValue), Control.PaddingBottom);
         }

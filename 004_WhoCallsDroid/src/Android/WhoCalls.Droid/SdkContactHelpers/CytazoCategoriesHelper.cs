@@ -12,15 +12,15 @@ namespace WhoCalls.Droid.SdkContactHelpers
     {
         public static ICytazoCategoriesGroup GetCytazoCategories(ICloudInfo cloudInfo)
         {
-            int[] ret = null;
+            int[] categoryIds = null;
 
             {
                 Task<int[]> task = CloudInfoCategoriesManager.GetCategoriesTask(cloudInfo);
                 task.Wait();
-                ret = task.Result;
+                categoryIds = task.Result;
             }
 
-            if (cloudInfo != null && ret != null)
+            if (cloudInfo != null && categoryIds != null)
             {
                 ICytazoCategoriesGroup cytazoCategoriesGroup = DroidServiceProvider.Instance.CategoriesManager.GetCytazoCategories(cloudInfo.Timestamp);
 

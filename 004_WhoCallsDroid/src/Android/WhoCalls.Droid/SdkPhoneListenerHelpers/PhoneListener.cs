@@ -18,7 +18,7 @@ namespace WhoCalls.Droid.SdkPhoneListenerHelpers
 
         private CallerNotification NotificationView => _notificationView;
 
-        public void OnRinging(bool handsetIsUp, string phoneNumber, int x)
+        public void OnRinging(bool handsetIsUp, string phoneNumber, int simSlot)
         {
             // hiding view if it's shown
             Utils.BeginInvokeOnMainThread(() => HideView(false));
@@ -37,12 +37,12 @@ namespace WhoCalls.Droid.SdkPhoneListenerHelpers
             }
         }
 
-        public void OnOffhook(string phoneNumber, int x)
+        public void OnOffhook(string phoneNumber, int simSlot)
         {
             Utils.BeginInvokeOnMainThread(() => HideView(false));
         }
 
-        public void OnIdle(bool wasRinging, bool handsetWasUp, int x)
+        public void OnIdle(bool wasRinging, bool handsetWasUp, int simSlot)
         {
         }
 
@@ -53,18 +53,18 @@ namespace WhoCalls.Droid.SdkPhoneListenerHelpers
             IPhoneManager phoneManager = DroidServiceProvider.Instance.PhoneManager;
             var uniqueCallsToShow = new DictionaryEx<string, ICallLogItem>();
 
-            foreach (var missed in calls)
+            foreach (var call in calls)
             {
-                if (SecondPopupLogic.IsNeedShowPopup(missed.Contact.GetTypeFlags(), phoneManager.IsHandsetUp,
+                if (SecondPopupLogic.IsNeedShowPopup(call.Contact.GetTypeFlags(), phoneManager.IsHandsetUp,
                     phoneManager.IsRinging))
                 {
-                    if (uniqueCallsToShow.TryGetValue(missed.PhoneNumber, out var alreadyConsidered))
+                    if (uniqueCallsToShow.TryGetValue(call.PhoneNumber, out var alreadyConsidered))
                     {
-                        if (missed.EndTime <= alreadyConsidered.EndTime)
+                        if (call.EndTime <= alreadyConsidered.EndTime)
                             continue; // this is more early call than already in popup request
                     }
 
-                    uniqueCallsToShow[missed.PhoneNumber] = missed;
+                    uniqueCallsToShow[call.PhoneNumber] = call;
                 }
             }
 

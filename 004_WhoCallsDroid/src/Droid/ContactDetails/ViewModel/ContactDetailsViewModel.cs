@@ -413,26 +413,26 @@ namespace WhoCalls
                 if (userProvidedInfo.IsLocallyBlack &&
                     !string.IsNullOrEmpty(userProvidedInfo.UserData))
                 {
-                    var categories2 = JsonConvert.DeserializeObject<List<int>>(userProvidedInfo.UserData);
-                    foreach (var index2 in categories2)
-                        TryAddLocalCategory(result, index2);
+                    var userCategoryIds = JsonConvert.DeserializeObject<List<int>>(userProvidedInfo.UserData);
+                    foreach (var categoryId in userCategoryIds)
+                        TryAddLocalCategory(result, categoryId);
                 }
 
             if (blackListSpammerPools != null && blackListSpammerPools.Any())
             {
-                var categories1 =
+                var poolCategoryIds =
                     JsonConvert.DeserializeObject<List<int>>(blackListSpammerPools.First().UserData);
-                foreach (var index1 in categories1)
-                    TryAddLocalCategory(result, index1);
+                foreach (var categoryId in poolCategoryIds)
+                    TryAddLocalCategory(result, categoryId);
             }
         }
 
         private static bool IsCategoryInResult(ImmutableArray<string>.Builder result, string categoryName)
         {
             var normalized = categoryName.ToLower().Trim();
-            foreach (var categoryName1 in result)
+            foreach (var addedCategory in result)
             {
-                if (string.Equals(normalized, categoryName1.ToLower().Trim()))
+                if (string.Equals(normalized, addedCategory.ToLower().Trim()))
                     return true;
             }
 

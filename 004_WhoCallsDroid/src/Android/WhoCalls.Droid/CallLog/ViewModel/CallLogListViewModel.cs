@@ -42,13 +42,13 @@ namespace WhoCalls.CallLog.ViewModel
         {
             get
             {
-                bool notificationPermissionsNotSet =
+                bool notificationPermissionsHandled =
                     !Config.BackgroundServiceAllowed
                          ||
                     (WhoCallsSettings.IgnoreServiceNotificationPermission ||
                      WhoCallsSettings.IsShowServiceNotification);
 
-                bool contactsPermissionNotSet =
+                bool contactsPermissionHandled =
                     Permissions.HasReadContactsPermission() == PermissionResult.Granted ||
                     WhoCallsSettings.IgnoreContactsPermission; // Permissions granted or ignored
 
@@ -61,7 +61,7 @@ namespace WhoCalls.CallLog.ViewModel
 
                 return !(Permissions.HasIgnoreBatteryOptimizationPermission &&
                          Permissions.HasCanDrawOverlaysPermissions &&
-                         notificationPermissionsNotSet && contactsPermissionNotSet && problemDevicesInfoHandled);
+                         notificationPermissionsHandled && contactsPermissionHandled && problemDevicesInfoHandled);
             }
         }
 

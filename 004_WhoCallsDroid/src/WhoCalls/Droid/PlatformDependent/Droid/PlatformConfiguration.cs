@@ -29,24 +29,24 @@ namespace WhoCalls.PlatformDependent.Droid
 
             AppVersion = Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).VersionName;
 
-            var cup_abi = Build.CpuAbi;
-            if (Regex.IsMatch(cup_abi, "x86|i\\d86"))
+            var cpuAbi = Build.CpuAbi;
+            if (Regex.IsMatch(cpuAbi, "x86|i\\d86"))
             {
                 Architecture = Arch.x86;
             }
-            else if (Regex.IsMatch(cup_abi, "armv5|armeabi$"))
+            else if (Regex.IsMatch(cpuAbi, "armv5|armeabi$"))
             {
                 Architecture = Arch.Arm;
             }
-            else if (Regex.IsMatch(cup_abi, "armv7|armeabi-v7.*"))
+            else if (Regex.IsMatch(cpuAbi, "armv7|armeabi-v7.*"))
             {
                 Architecture = Arch.Armv7;
             }
-            else if (Regex.IsMatch(cup_abi, "mips"))
+            else if (Regex.IsMatch(cpuAbi, "mips"))
             {
                 Architecture = Arch.mips;
             }
-            else if (Regex.IsMatch(cup_abi, "power"))
+            else if (Regex.IsMatch(cpuAbi, "power"))
             {
                 Architecture = Arch.power;
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Resources;
-using Localization2 = WhoCalls.Droid.Localization;
+using DroidLocalization = WhoCalls.Droid.Localization;
 using WhoCalls.PortableLogic.Localization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -32,7 +32,7 @@ namespace WhoCalls.UI.Localization
                 return string.Empty;
             }
 
-            var translation = Localization2.Localization.ResourceManager.GetString(Text, ci);
+            var translation = DroidLocalization.Localization.ResourceManager.GetString(Text, ci);
             if (translation == null)
             {
                 translation = Text;
