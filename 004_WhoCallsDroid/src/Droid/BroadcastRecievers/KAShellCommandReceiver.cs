@@ -242,7 +242,7 @@ namespace WhoCalls.Droid.BroadcastRecievers
                 return;
             }
 
-            switch ((int)updateResult.Result)
+            switch (updateResult.Result)
             {
                 case UpdateEventArgs.ResultTypes.Success:
                     Log.Message($"\"update\" command with explicit uri {path} succeeded. answering S_OK.");
@@ -277,7 +277,7 @@ namespace WhoCalls.Droid.BroadcastRecievers
                 sb.Append(updateHistory[i].Date.ToShortDateString() + " ");
                 sb.Append(updateHistory[i].Date.ToLongTimeString() + " ");
 
-                switch ((int)updateHistory[i].EventType)
+                switch (updateHistory[i].EventType)
                 {
                     case -1:
                         sb.Append("LoadingBases:");
@@ -293,7 +293,7 @@ namespace WhoCalls.Droid.BroadcastRecievers
                         break;
                 }
 
-                switch ((int)updateHistory[i].Result)
+                switch (updateHistory[i].Result)
                 {
                     case UpdateEventArgs.ResultTypes.Cancelled:
                     case UpdateEventArgs.ResultTypes.SupressibleCancelled:

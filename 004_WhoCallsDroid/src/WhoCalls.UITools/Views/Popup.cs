@@ -86,8 +86,8 @@ namespace WhoCalls.UITools
 
         public void SetPopupVisible(bool value)
         {
-            (_body as VisualElement).IsVisible = value;
-            (_body.Content as VisualElement).IsVisible = value;
+            _body.IsVisible = value;
+            _body.Content.IsVisible = value;
         }
 
         private static void OnPopupVisibilityPropertyChanged(BindableObject bindable, object oldValue, object newValue)

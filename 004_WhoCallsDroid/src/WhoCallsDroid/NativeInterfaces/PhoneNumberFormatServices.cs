@@ -77,9 +77,7 @@ namespace WhoCalls.PortableLogic.NativeInterfaces
             {
                 return null;
             }
-            var resultNumber = _phoneNumberUtils.Format(numberExample, PhoneNumberUtil.PhoneNumberFormat.International);
-
-            return resultNumber;
+            return _phoneNumberUtils.Format(numberExample, PhoneNumberUtil.PhoneNumberFormat.International);
         }
 
         public bool NumberMatch(string firstPhoneNumber, string secondPhoneNumber)
@@ -117,9 +115,7 @@ namespace WhoCalls.PortableLogic.NativeInterfaces
                 return ValidationResult.Empty;
             }
 
-            var resultNumber = ValidatePhoneNumber(phoneNumber, _regionCode);
-
-            return resultNumber;
+            return ValidatePhoneNumber(phoneNumber, _regionCode);
         }
 
         public string GetE164PhoneNumber(string phoneNumber)
@@ -127,9 +123,7 @@ namespace WhoCalls.PortableLogic.NativeInterfaces
             if (ValidateNumber(phoneNumber) != ValidationResult.Valid)
                 return Regex.Replace(phoneNumber, "[^0-9\\+]", string.Empty);
 
-            var resultNumber = GetFormattedNumber(phoneNumber, _regionCode, PhoneNumberUtil.PhoneNumberFormat.E164);
-
-            return resultNumber;
+            return GetFormattedNumber(phoneNumber, _regionCode, PhoneNumberUtil.PhoneNumberFormat.E164);
         }
 
         public bool IsEmergencyNumber(string phoneNumber)
@@ -149,9 +143,7 @@ namespace WhoCalls.PortableLogic.NativeInterfaces
             var _ = GetDefaultRegion(regionCode);
 
             var parsedNumber = _phoneNumberUtils.Parse(phoneNumber, regionCode);
-            var resultNumber = _phoneNumberUtils.Format(parsedNumber, format);
-
-            return resultNumber;
+            return _phoneNumberUtils.Format(parsedNumber, format);
         }
 
         ValidationResult ValidatePhoneNumber(string phoneNumber, string regionCode)

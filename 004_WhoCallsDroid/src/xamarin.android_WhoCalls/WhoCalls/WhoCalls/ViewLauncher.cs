@@ -457,7 +457,7 @@ namespace WhoCalls
                 _navigationPage = newNavigationPage;
                 _navigationManager = newNavigationPage.Navigation;
                 _contactDetailsPage = null;
-                Application.Current.MainPage = (Page)newNavigationPage;
+                Application.Current.MainPage = newNavigationPage;
             }
             catch (Exception ex)
             {

@@ -129,8 +129,8 @@ namespace WhoCalls.Droid.UI.CallPopups
                 Type = PlatformConfiguration.IsAndroid8OrHigher ? WindowManagerTypes.ApplicationOverlay : WindowManagerTypes.SystemAlert,
                 Flags = WindowManagerFlags.DimBehind | WindowManagerFlags.NotFocusable | WindowManagerFlags.NotTouchModal,
                 DimAmount = 0.5f,
-                Height = (int)global::Android.Views.WindowManagerLayoutParams.WrapContent,
-                Width = (int)global::Android.Views.WindowManagerLayoutParams.MatchParent,
+                Height = global::Android.Views.WindowManagerLayoutParams.WrapContent,
+                Width = global::Android.Views.WindowManagerLayoutParams.MatchParent,
                 Format = Format.Translucent,
                 Y = WhoCallsSettings.CallerInfoWidgetYPosition,
                 Gravity = GravityFlags.Center

@@ -79,8 +79,8 @@ namespace WhoCalls.Droid.UI.CallPopups
             {
                 Type = PlatformConfiguration.IsAndroid8OrHigher ? WindowManagerTypes.ApplicationOverlay : WindowManagerTypes.SystemAlert,
                 Flags = WindowManagerFlags.NotFocusable | WindowManagerFlags.NotTouchModal,
-                Height = (int)WindowManagerLayoutParams.WrapContent,
-                Width = (int)WindowManagerLayoutParams.MatchParent,
+                Height = WindowManagerLayoutParams.WrapContent,
+                Width = WindowManagerLayoutParams.MatchParent,
                 Format = Format.Translucent,
                 Y = WhoCallsSettings.NotificationWidgetYPosition,
                 Gravity = GravityFlags.Center
