@@ -14,7 +14,7 @@ namespace WhoCalls.Droid.UI
 
 	public class MaterialButtonRenderer : ButtonRenderer
 	{
-		bool EnableLetterSpacing => (int)Build.VERSION.SdkInt >= 21;
+		bool EnableLetterSpacing => Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop;
 
 		public MaterialButtonRenderer() : base(Application.CurrentActivity)
 		{

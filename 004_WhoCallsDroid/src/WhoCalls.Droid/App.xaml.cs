@@ -127,7 +127,7 @@ namespace WhoCalls.Forms
 
 			// Calculate difference between current screen height and profiled normal screen height
 
-			double normalResolution = 450.0;
+			double normalResolution = DeviceConfiguration.NormalScreenHeightInDP;
 			double screenResolution = DroidServiceProvider.Instance.PlatformConfiguration.ScreenHeightInDP;
 			double resolutionDiff = screenResolution - normalResolution;
 

@@ -72,7 +72,7 @@ namespace WhoCalls.Droid
                 var v = new View(context);
 
                 var type = WindowManagerTypes.SystemAlert;
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                     type = WindowManagerTypes.ApplicationOverlay;
 
                 var p = new WindowManagerLayoutParams(0, 0, type, WindowManagerFlags.NotFocusable | WindowManagerFlags.NotTouchable

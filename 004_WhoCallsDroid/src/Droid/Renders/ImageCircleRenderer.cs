@@ -31,7 +31,7 @@ namespace WhoCalls.Droid.UI
 
             if (e.OldElement == null || e.NewElement != null)
             {
-                if ((int)Build.VERSION.SdkInt < 21)
+                if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
                 {
                     this.SetLayerType(LayerType.Software, null);
 				}
@@ -64,7 +64,7 @@ namespace WhoCalls.Droid.UI
             var paint = new Paint
             {
                 AntiAlias = true,
-                Color = new Android.Graphics.Color(255,255,255,255)
+                Color = Android.Graphics.Color.White
             };
             float roundPx = output.Width / 2;
             var rect = new Rect(0, 0, bitmap.Width, bitmap.Height);

@@ -15,7 +15,7 @@ namespace WhoCalls
         internal static ImageSource AvatarRed = PathToPlatformPathConverter.GetImageSourceFromGenericPath("whocalls_avatar_red");
         internal static ImageSource AvatarAnonim = PathToPlatformPathConverter.GetImageSourceFromGenericPath("avatar_anonim");
         internal static ImageSource AvatarUndefined = PathToPlatformPathConverter.GetImageSourceFromGenericPath("whocalls_avatar_indefined");
-        internal static ImmutableArray<ImageSource> AvatarBackgrounds = Enumerable.Range(1, 10).Select(id => PathToPlatformPathConverter.GetImageSourceFromGenericPath(string.Format("whocalls_avatar_bk_{0:D2}", id))).ToImmutableArray();
+        internal static ImmutableArray<ImageSource> AvatarBackgrounds = Enumerable.Range(1, (int)ContactImageKind.ColorsCount).Select(id => PathToPlatformPathConverter.GetImageSourceFromGenericPath(string.Format("whocalls_avatar_bk_{0:D2}", id))).ToImmutableArray();
 
         public static ImageSource GetPhoto(ImageSource imageOpt, ContactImageKind contactImageKind)
         {

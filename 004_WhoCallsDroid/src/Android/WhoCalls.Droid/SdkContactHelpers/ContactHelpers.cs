@@ -75,7 +75,7 @@ namespace WhoCalls.Droid.SdkContactHelpers
             }
             else
             {
-                return (global::WhoCalls.PortableLogic.ContactImageKind)(headerText.FirstOrDefault() % 10);
+                return (global::WhoCalls.PortableLogic.ContactImageKind)(headerText.FirstOrDefault() % (int)global::WhoCalls.PortableLogic.ContactImageKind.ColorsCount);
             }
         }
 

@@ -48,8 +48,8 @@ namespace WhoCalls.Droid.UI.CustomView
         private void Init(Context context, IAttributeSet attrs)
         {
             var typedArray = context.ObtainStyledAttributes(attrs, Resource.Styleable.ImageWithTextButton);
-            int buttonImage = typedArray.GetResourceId(0, 0);
-            string buttonText = typedArray.GetString(1);
+            int buttonImage = typedArray.GetResourceId(Resource.Styleable.ImageWithTextButton_icon, 0);
+            string buttonText = typedArray.GetString(Resource.Styleable.ImageWithTextButton_text);
             typedArray.Recycle();
 
             var rootView = (LinearLayout) ((LayoutInflater) context.GetSystemService(Context.LayoutInflaterService))

@@ -70,12 +70,12 @@ namespace WhoCalls.PlatformDependent.Droid
 
         public static bool IsAndroid6OrHigher
         {
-            get { return (int)Build.VERSION.SdkInt > 22; }
+            get { return Build.VERSION.SdkInt > BuildVersionCodes.LollipopMr1; }
         }
 
         public static bool IsAndroid8OrHigher
         {
-            get { return (int)Build.VERSION.SdkInt > 25; }
+            get { return Build.VERSION.SdkInt > BuildVersionCodes.NMr1; }
         }
 
         public static bool IsAndroid8
@@ -85,7 +85,7 @@ namespace WhoCalls.PlatformDependent.Droid
 
         public static bool IsAndroid81OrHigher
         {
-            get { return (int)Build.VERSION.SdkInt > 26; }
+            get { return Build.VERSION.SdkInt > BuildVersionCodes.O; }
         }
 
         #endregion Android
@@ -254,12 +254,12 @@ namespace WhoCalls.PlatformDependent.Droid
 
         public bool BackgroundServiceAllowed
         {
-            get { return ((int)Build.VERSION.SdkInt < 26); }
+            get { return (Build.VERSION.SdkInt < BuildVersionCodes.O); }
         }
 
         public static bool IsAndroid4
         {
-            get { return ((int)Build.VERSION.SdkInt < 21); }
+            get { return (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop); }
         }
 
         #region Implementation
