@@ -1,13 +1,9 @@
-using System;
-
 namespace WhoCalls.PortableLogic.Network
 {
-    public class NetworkStateChangedArgs : EventArgs
-    {
-        public NetworkStateChangedArgs(NetworkState newState)
-        {
-            NewNetworkState = newState;
-        }
-        public NetworkState NewNetworkState { get; }
-    }
+	public enum NetworkState
+	{
+		Disconnected = 0,
+		ConnectedMobile = 1,
+		ConnectedWIFI = 2,
+	}
 }
