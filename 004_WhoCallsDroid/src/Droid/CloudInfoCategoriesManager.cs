@@ -61,6 +61,8 @@ namespace WhoCalls.Droid
 
         public static Task<string[]> GetCategoriesNamesTask(ICloudInfo cloudInfo)
         {
+            if (cloudInfo == null)
+                return Task.FromResult<string[]>(null);
             var taskCompletionSource = new TaskCompletionSource<string[]>();
             cloudInfo.GetCategoriesAsync(new StringsListener(categories =>
             {

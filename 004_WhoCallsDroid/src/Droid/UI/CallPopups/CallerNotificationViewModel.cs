@@ -225,7 +225,7 @@ namespace WhoCalls.Droid.UI.CallPopups
                 }
 
                 string[] cloudInfoCategirues = null;
-                var task = this._contactCloudInfo == null ? System.Threading.Tasks.Task.FromResult<string[]>(null) : CloudInfoCategoriesManager.GetCategoriesNamesTask(this._contactCloudInfo);
+                var task = CloudInfoCategoriesManager.GetCategoriesNamesTask(this._contactCloudInfo);
                 task.Wait();
                 cloudInfoCategirues = task.Result;
                 if (this._contactCloudInfo != null && cloudInfoCategirues != null && !isFromWhiteList)
